@@ -71,6 +71,7 @@ namespace DT_171H
             this.fileFToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.openOToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dataLoggerSetupToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.bluetoothToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.editEToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.viewVToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.realDataToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -117,7 +118,8 @@ namespace DT_171H
             // 
             this.fileFToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.openOToolStripMenuItem,
-            this.dataLoggerSetupToolStripMenuItem});
+            this.dataLoggerSetupToolStripMenuItem,
+            this.bluetoothToolStripMenuItem});
             this.fileFToolStripMenuItem.Name = "fileFToolStripMenuItem";
             this.fileFToolStripMenuItem.Size = new System.Drawing.Size(53, 21);
             this.fileFToolStripMenuItem.Text = "File(&F)";
@@ -135,6 +137,13 @@ namespace DT_171H
             this.dataLoggerSetupToolStripMenuItem.Size = new System.Drawing.Size(197, 22);
             this.dataLoggerSetupToolStripMenuItem.Text = "DataLogger Setup(&S)";
             this.dataLoggerSetupToolStripMenuItem.Click += new System.EventHandler(this.dataLoggerSetupToolStripMenuItem_Click);
+            // 
+            // bluetoothToolStripMenuItem
+            // 
+            this.bluetoothToolStripMenuItem.Name = "bluetoothToolStripMenuItem";
+            this.bluetoothToolStripMenuItem.Size = new System.Drawing.Size(197, 22);
+            this.bluetoothToolStripMenuItem.Text = "Bluetooth(&B)";
+            this.bluetoothToolStripMenuItem.Click += new System.EventHandler(this.bluetoothToolStripMenuItem_Click);
             // 
             // editEToolStripMenuItem
             // 
@@ -390,6 +399,7 @@ namespace DT_171H
         private ToolStripSeparator toolStripSeparator4;
         private ToolStripMenuItem openOToolStripMenuItem;
         private ToolStripMenuItem dataLoggerSetupToolStripMenuItem;
+        private ToolStripMenuItem bluetoothToolStripMenuItem;
         private ToolStripMenuItem helpHToolStripMenuItem1;
         private ToolStripMenuItem aboutAToolStripMenuItem;
         private StatusStrip statusStrip1;
@@ -1091,6 +1101,13 @@ namespace DT_171H
         #region BLuetooth
         void uSBHIDToolStripMenuItem_Click(object sender, EventArgs e)
         {
+        }
+
+        void bluetoothToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            fcomConn = new Form_COMConnect();
+            fcomConn.Owner = this;
+            fcomConn.Show();
         }
 
         void toolStripButton_save_Click(object sender, EventArgs e)

@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using DT_171H.Protocal;
 using System.Threading;
-using DT_171H.Interface;
 using DT_171H.DeviceLibs;
 
 namespace DT_171H
