@@ -740,6 +740,10 @@ namespace DT_171H
             Thread threadconnect = new Thread(toolStatusConnectStatus);
             threadconnect.IsBackground = true;
             threadconnect.Start();
+            if (StartPath != "")
+            {
+                realForm.StartRunOpenFile(StartPath);
+            }
             if (hiddev == null)
             {
                 return;
@@ -788,10 +792,6 @@ namespace DT_171H
                         this.toolStripLabel_status.Text = "Not Connected";
                     }
                 }
-            }
-            if (StartPath != "")
-            {
-                realForm.StartRunOpenFile(StartPath);
             }
         }
 

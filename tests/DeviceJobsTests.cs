@@ -1,0 +1,190 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DT_171H.Chart;
+using Xunit;
+
+namespace DT_171H.Tests
+{
+    /// <summary>The USB jobs, through MainForm, RealTimeForm and downLoadSetting, with the logger stand-in.</summary>
+    public class DeviceJobsTests
+    {
+        static RealTimeForm Real(MainForm f) { return Ui.Get<RealTimeForm>(f, "realForm"); }
+        static DataGridView Table(MainForm f, int tab) { return Ui.Get<DataGridView>(Real(f), tab == 0 ? "dataGridView1" : "dataGridView2"); }
+        static string Status(MainForm f) { return Ui.Get<ToolStripLabel>(f, "toolStripLabel_status").Text; }
+
+        static string[] Samples(int n)
+        {
+            return Enumerable.Range(0, n).Select(i => "sample " + (20 + i * 0.5).ToString("0.00") + " " + (40 + i).ToString("0.00")).ToArray();
+        }
+
+        static void Download(MainForm f, int rows)
+        {
+            Ui.Click(f, "toolStripButton_download");
+            Ui.Pump(5000, () => Table(f, 1).Rows.Count == rows);
+        }
+
+        /// <summary>Runs <paramref name="act"/> on the first shown form of type T, from inside its modal loop.</summary>
+        static void OnDialog<T>(Action<T> act) where T : Form
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (form == null) return;
+                t.Stop();
+                act(form);
+            };
+            t.Start();
+        }
+
+        [Fact]
+        public void StartWithLoggerShowsItsName()
+        {
+            MainForm f = Ui.Start(Ui.LoggerFile("LAB7", Ui.Setup60s));
+            Assert.Equal("Connect Success:LAB7", Status(f));
+            Assert.Equal("171C", f.deviceType);
+        }
+
+        [Fact]
+        public void RealTimeRecordsReadingsUntilTheMaximumAndSaves()
+        {
+            MainForm f = Ui.Start(Ui.LoggerFile("LAB7", Ui.Setup60s, "reading 25.00 50.00", "reading -1.50 51.25"));
+            Ui.Settings["realtime_Samplerate"] = 1;
+            Ui.Settings["realtime_Max"] = 2;
+            Ui.Click(f, "toolStripButton_Connect");
+            Ui.Pump(5000, () => Table(f, 0).Rows.Count == 2);
+            Ui.Pump(1500);
+            Assert.Equal(2, Table(f, 0).Rows.Count); // stopped at the maximum
+            Assert.Equal(new object[] { "2", "29.3", "51.3" }, Table(f, 0).Rows[0].Cells.Cast<DataGridViewCell>().Take(3).Select(c => c.Value));
+            Assert.Equal("77.0", Table(f, 0).Rows[1].Cells[1].Value);
+            Assert.Equal(4, Ui.Get<UserControl_Chart>(Real(f), "userControl_Chart1").zedGraphControl_chart.GraphPane.CurveList.Sum(c => c.Points.Count));
+            string record = Path.Combine(Application.StartupPath, "RecordData", Real(f).autoSaveName + ".csv");
+            string[] lines = File.ReadAllLines(record);
+            Assert.Equal("Number,Temp(°F),Hum(%RH),Time", lines[0]);
+            Assert.StartsWith("2,29.3,51.3,", lines[2]);
+
+            Ui.Click(f, "toolStripButton_Connect");
+            Assert.False(Ui.Get<ToolStripButton>(f, "toolStripButton_Connect").Checked);
+            string csv = Path.GetTempFileName() + ".CSV";
+            Ui.FilePath = csv; Ui.FileType = 1;
+            Ui.Click(f, "toolStripButton_save");
+            Assert.Equal("Number,Temp(°F),Hum (%RH),Time", File.ReadAllLines(csv)[0]);
+            Assert.StartsWith("2,29.3,51.3,", File.ReadAllLines(csv)[1]);
+        }
+
+        [Fact]
+        public void DownloadListsEverySampleWithItsTime()
+        {
+            MainForm f = Ui.Start(Ui.LoggerFile("LAB7", Ui.Setup60s, Samples(20)));
+            Ui.Settings["temp_sort"] = 1;
+            Download(f, 20);
+            Assert.Equal(20, Table(f, 1).Rows.Count);
+            Assert.Equal(new object[] { "16", "27.5", "55.0", "12/01/2026 08:15:00" }, Table(f, 1).Rows[15].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+            Assert.Equal("Temp(°C)", Table(f, 1).Columns["Column3"].HeaderText);
+            Assert.Equal("Download  will stop  recording the data in device,continue?", Ui.Messages[0]);
+        }
+
+        [Fact]
+        public void DownloadWithoutSamplesSaysSoAndCancelStopsIt()
+        {
+            MainForm f = Ui.Start(Ui.LoggerFile("LAB7", Ui.Setup60s));
+            Download(f, 0);
+            Assert.Contains("Not Download data!", Ui.Messages);
+
+            File.WriteAllText(Ui.Logger, Ui.LoggerFile("LAB7", Ui.Setup60s, Samples(3000)));
+            OnDialog<downProcessForm>(d => { Ui.Pump(5000, () => Table(f, 1).Rows.Count > 0); Ui.Click(d, "button_cancel"); });
+            Download(f, 3000);
+            int rows = Table(f, 1).Rows.Count;
+            Ui.Pump(1000);
+            Assert.InRange(Table(f, 1).Rows.Count, 1, 2999);
+            Assert.Equal(rows, Table(f, 1).Rows.Count);
+        }
+
+        [Fact]
+        public void SetupWritesTheLoggerAndTheNextRunUsesIt()
+        {
+            MainForm f = Ui.Start(Ui.LoggerFile("LAB7", Ui.Setup60s, Samples(5)));
+            OnDialog<downLoadSetting>(d =>
+            {
+                Ui.Get<ComboBox>(d, "comboBox_sampleRate").SelectedItem = "10s";
+                Ui.Get<ComboBox>(d, "comboBox_tempUnit").SelectedIndex = 1;
+                Ui.Get<TextBox>(d, "tab3TextName").Text = "LAB9";
+                Ui.Click(d, "button_setup");
+            });
+            Ui.Click(f, "toolStripButton_downloadSetting");
+            Assert.Equal(new[] { "Setting a new record will clear the data in device, continue?", "Setting Succeed！" }, Ui.Messages);
+            string state = File.ReadAllText(Ui.Logger);
+            Assert.Contains("name LAB9\n", state);
+            Assert.DoesNotContain("sample", state);
+            Assert.Equal(1, Ui.Settings["temp_sort"]);
+
+            File.AppendAllText(Ui.Logger, string.Join("\n", Samples(2)) + "\n");
+            string logger = Ui.Logger;
+            f = Ui.Start(File.ReadAllText(logger));
+            Assert.Equal("Connect Success:LAB9", Status(f));
+            Ui.Settings["temp_sort"] = 1;
+            Download(f, 2);
+            DateTime first = DateTime.ParseExact((string)Table(f, 1).Rows[0].Cells[3].Value, "MM/dd/yyyy HH:mm:ss", null);
+            DateTime second = DateTime.ParseExact((string)Table(f, 1).Rows[1].Cells[3].Value, "MM/dd/yyyy HH:mm:ss", null);
+            Assert.Equal(TimeSpan.FromSeconds(10), second - first);
+            Assert.InRange(DateTime.Now - first, TimeSpan.Zero, TimeSpan.FromMinutes(1));
+        }
+
+        [Fact]
+        public void SetupDialogRules()
+        {
+            MainForm f = Ui.Start();
+            string record = null, lowInCelsius = null;
+            OnDialog<downLoadSetting>(d =>
+            {
+                Ui.Get<ComboBox>(d, "comboBox_sampleRate").SelectedItem = "10s";
+                Ui.Pump(1500);
+                record = Ui.Get<TextBox>(d, "textBox_recordTime").Text;
+                Ui.Get<ComboBox>(d, "comboBox_tempUnit").SelectedIndex = 1;
+                lowInCelsius = Ui.Get<NumericUpDown>(d, "numericUpDown_temp_low").Value.ToString();
+                Ui.Click(d, "button_default");
+                Assert.Equal("6s", Ui.Get<ComboBox>(d, "comboBox_sampleRate").SelectedItem);
+                Assert.Equal(0, Ui.Get<ComboBox>(d, "comboBox_tempUnit").SelectedIndex);
+                Ui.Click(d, "button_setup");
+                Ui.Get<TabControl>(d, "tabControl1").SelectedIndex = 1;
+                Ui.Get<NumericUpDown>(d, "numericUpDown_realTimeSamplerate").Value = 7;
+                Ui.Get<NumericUpDown>(d, "numericUpDown_realTimeMax").Value = 99;
+                Ui.Click(d, "button_setup");
+            });
+            Ui.Click(f, "dataLoggerSetupToolStripMenuItem");
+            Assert.Equal("1Day, 20Hour, 26Min, 40Sec.", record);
+            Assert.Equal("0", lowInCelsius);
+            Assert.Contains("No Device Connected!", Ui.Messages);
+            Assert.Equal(7, Ui.Settings["realtime_Samplerate"]);
+            Assert.Equal(99, Ui.Settings["realtime_Max"]);
+        }
+
+        [Fact]
+        public void DeviceChangeMessageFindsTheLoggerAgain()
+        {
+            MainForm f = Ui.Start();
+            Assert.Null(f.hiddev);
+            File.WriteAllText(Ui.Logger, Ui.LoggerFile("LAB5", Ui.Setup60s));
+            Message m = Message.Create(f.Handle, 0x0219, new IntPtr(0x0007), IntPtr.Zero);
+            object[] args = { m };
+            typeof(MainForm).GetMethod("DefWndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, args);
+            Assert.Equal("Connect Success：LAB5", Status(f));
+        }
+
+        [Fact]
+        public void ExitAfterUnsavedDownloadAsksToSave()
+        {
+            MainForm f = Ui.Start(Ui.LoggerFile("LAB7", Ui.Setup60s, Samples(20)));
+            Download(f, 20);
+            Ui.Messages.Clear();
+            string zimtr = Path.GetTempFileName() + ".ZIMTR";
+            Ui.FilePath = zimtr; Ui.FileType = 0;
+            f.Close();
+            Assert.Equal(new[] { "Do you want to save the record data" }, Ui.Messages);
+            Assert.True(new FileInfo(zimtr).Length > 0);
+        }
+    }
+}
