@@ -469,7 +469,7 @@ namespace DT_171H
                 Color color2 = new Color();
                 lock (lockRect)
                 {
-                    if (!HidDev.hidConnect)
+                    if (!HidDev.hidConnect && Connect_Mode != CONNECTTYPE.CON_BLUETOOTH)
                     {
                         color1 = Color.Red;
                         color2 = Color.DarkRed;
