@@ -11,8 +11,6 @@ namespace DT_171H.Tests
     /// <summary>The USB jobs, through MainForm, RealTimeForm and downLoadSetting, with the logger stand-in.</summary>
     public class DeviceJobsTests
     {
-        static RealTimeForm Real(MainForm f) { return Ui.Get<RealTimeForm>(f, "realForm"); }
-        static DataGridView Table(MainForm f, int tab) { return Ui.Get<DataGridView>(Real(f), tab == 0 ? "dataGridView1" : "dataGridView2"); }
         static string Status(MainForm f) { return Ui.Get<ToolStripLabel>(f, "toolStripLabel_status").Text; }
 
         static string[] Samples(int n)
@@ -23,18 +21,19 @@ namespace DT_171H.Tests
         static void Download(MainForm f, int rows)
         {
             Ui.Click(f, "toolStripButton_download");
-            Ui.Pump(5000, () => Table(f, 1).Rows.Count == rows);
+            Ui.Pump(5000, () => Ui.Table(f, 1).Rows.Count == rows);
         }
 
-        /// <summary>Runs <paramref name="act"/> on the first shown form of type T, from inside its modal loop.</summary>
-        static void OnDialog<T>(Action<T> act) where T : Form
+        /// <summary>Runs <paramref name="act"/> once on the first shown form of type T that is <paramref name="ready"/>, from inside its modal loop.</summary>
+        static void OnDialog<T>(Action<T> act, Func<T, bool> ready = null) where T : Form
         {
+            bool done = false;
             Timer t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (form == null) return;
-                t.Stop();
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && (ready == null || ready(x)));
+                if (done || form == null) return;
+                done = true;
                 act(form);
             };
             t.Start();
@@ -55,13 +54,13 @@ namespace DT_171H.Tests
             Ui.Settings["realtime_Samplerate"] = 1;
             Ui.Settings["realtime_Max"] = 2;
             Ui.Click(f, "toolStripButton_Connect");
-            Ui.Pump(5000, () => Table(f, 0).Rows.Count == 2);
+            Ui.Pump(5000, () => Ui.Table(f, 0).Rows.Count == 2);
             Ui.Pump(1500);
-            Assert.Equal(2, Table(f, 0).Rows.Count); // stopped at the maximum
-            Assert.Equal(new object[] { "2", "29.3", "51.3" }, Table(f, 0).Rows[0].Cells.Cast<DataGridViewCell>().Take(3).Select(c => c.Value));
-            Assert.Equal("77.0", Table(f, 0).Rows[1].Cells[1].Value);
-            Assert.Equal(4, Ui.Get<UserControl_Chart>(Real(f), "userControl_Chart1").zedGraphControl_chart.GraphPane.CurveList.Sum(c => c.Points.Count));
-            string record = Path.Combine(Application.StartupPath, "RecordData", Real(f).autoSaveName + ".csv");
+            Assert.Equal(2, Ui.Table(f, 0).Rows.Count); // stopped at the maximum
+            Assert.Equal(new object[] { "2", "29.3", "51.3" }, Ui.Table(f, 0).Rows[0].Cells.Cast<DataGridViewCell>().Take(3).Select(c => c.Value));
+            Assert.Equal("77.0", Ui.Table(f, 0).Rows[1].Cells[1].Value);
+            Assert.Equal(4, Ui.Get<UserControl_Chart>(Ui.Real(f), "userControl_Chart1").zedGraphControl_chart.GraphPane.CurveList.Sum(c => c.Points.Count));
+            string record = Path.Combine(Application.StartupPath, "RecordData", Ui.Real(f).autoSaveName + ".csv");
             string[] lines = File.ReadAllLines(record);
             Assert.Equal("Number,Temp(°F),Hum(%RH),Time", lines[0]);
             Assert.StartsWith("2,29.3,51.3,", lines[2]);
@@ -81,9 +80,9 @@ namespace DT_171H.Tests
             MainForm f = Ui.Start(Ui.LoggerFile("LAB7", Ui.Setup60s, Samples(20)));
             Ui.Settings["temp_sort"] = 1;
             Download(f, 20);
-            Assert.Equal(20, Table(f, 1).Rows.Count);
-            Assert.Equal(new object[] { "16", "27.5", "55.0", "12/01/2026 08:15:00" }, Table(f, 1).Rows[15].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
-            Assert.Equal("Temp(°C)", Table(f, 1).Columns["Column3"].HeaderText);
+            Assert.Equal(20, Ui.Table(f, 1).Rows.Count);
+            Assert.Equal(new object[] { "16", "27.5", "55.0", "12/01/2026 08:15:00" }, Ui.Table(f, 1).Rows[15].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+            Assert.Equal("Temp(°C)", Ui.Table(f, 1).Columns["Column3"].HeaderText);
             Assert.Equal("Download  will stop  recording the data in device,continue?", Ui.Messages[0]);
         }
 
@@ -95,12 +94,12 @@ namespace DT_171H.Tests
             Assert.Contains("Not Download data!", Ui.Messages);
 
             File.WriteAllText(Ui.Logger, Ui.LoggerFile("LAB7", Ui.Setup60s, Samples(3000)));
-            OnDialog<downProcessForm>(d => { Ui.Pump(5000, () => Table(f, 1).Rows.Count > 0); Ui.Click(d, "button_cancel"); });
+            OnDialog<downProcessForm>(d => Ui.Click(d, "button_cancel"), d => Ui.Table(f, 1).Rows.Count > 0);
             Download(f, 3000);
-            int rows = Table(f, 1).Rows.Count;
+            int rows = Ui.Table(f, 1).Rows.Count;
             Ui.Pump(1000);
-            Assert.InRange(Table(f, 1).Rows.Count, 1, 2999);
-            Assert.Equal(rows, Table(f, 1).Rows.Count);
+            Assert.InRange(Ui.Table(f, 1).Rows.Count, 1, 2999);
+            Assert.Equal(rows, Ui.Table(f, 1).Rows.Count);
         }
 
         [Fact]
@@ -127,8 +126,8 @@ namespace DT_171H.Tests
             Assert.Equal("Connect Success:LAB9", Status(f));
             Ui.Settings["temp_sort"] = 1;
             Download(f, 2);
-            DateTime first = DateTime.ParseExact((string)Table(f, 1).Rows[0].Cells[3].Value, "MM/dd/yyyy HH:mm:ss", null);
-            DateTime second = DateTime.ParseExact((string)Table(f, 1).Rows[1].Cells[3].Value, "MM/dd/yyyy HH:mm:ss", null);
+            DateTime first = DateTime.ParseExact((string)Ui.Table(f, 1).Rows[0].Cells[3].Value, "MM/dd/yyyy HH:mm:ss", null);
+            DateTime second = DateTime.ParseExact((string)Ui.Table(f, 1).Rows[1].Cells[3].Value, "MM/dd/yyyy HH:mm:ss", null);
             Assert.Equal(TimeSpan.FromSeconds(10), second - first);
             Assert.InRange(DateTime.Now - first, TimeSpan.Zero, TimeSpan.FromMinutes(1));
         }

@@ -9,9 +9,7 @@ namespace DT_171H.Tests
     /// <summary>Start, Open, Save, Clear and About, through MainForm and RealTimeForm.</summary>
     public class FileJobsTests
     {
-        static RealTimeForm Real(MainForm f) { return Ui.Get<RealTimeForm>(f, "realForm"); }
-        static DataGridView Table(MainForm f, int tab) { return Ui.Get<DataGridView>(Real(f), tab == 0 ? "dataGridView1" : "dataGridView2"); }
-        static int Points(MainForm f, string chart) { return Ui.Get<UserControl_Chart>(Real(f), chart).zedGraphControl_chart.GraphPane.CurveList.Sum(c => c.Points.Count); }
+        static int Points(MainForm f, string chart) { return Ui.Get<UserControl_Chart>(Ui.Real(f), chart).zedGraphControl_chart.GraphPane.CurveList.Sum(c => c.Points.Count); }
 
         const int Rows = 30; // the progress dialog closes on the last row: enough rows that it is open by then
 
@@ -32,15 +30,15 @@ namespace DT_171H.Tests
             Ui.Pump(2000, () => Ui.Get<ToolStripLabel>(f, "toolStripLabel_status").Text == "Not Connected");
             Assert.StartsWith("TempRH Datalogger", f.Text);
             Assert.Equal("Not Connected", Ui.Get<ToolStripLabel>(f, "toolStripLabel_status").Text);
-            Assert.True(Real(f).Visible);
+            Assert.True(Ui.Real(f).Visible);
         }
 
         [Fact]
         public void StartWithFileArgumentOpensIt()
         {
             MainForm f = Ui.Start(startFile: Zimtr("ssd"));
-            Ui.Pump(2000, () => Table(f, 1).Rows.Count == Rows);
-            Assert.Equal(Rows, Table(f, 1).Rows.Count);
+            Ui.Pump(2000, () => Ui.Table(f, 1).Rows.Count == Rows);
+            Assert.Equal(Rows, Ui.Table(f, 1).Rows.Count);
             Assert.Equal(2 * Rows, Points(f, "userControl_Chart2"));
         }
 
@@ -50,9 +48,9 @@ namespace DT_171H.Tests
             MainForm f = Ui.Start();
             Ui.FilePath = Zimtr("hsd");
             Ui.Click(f, "toolStripButton_open");
-            Ui.Pump(2000, () => Table(f, 1).Rows.Count == Rows);
-            Assert.Equal("21.5", Table(f, 1).Rows[1].Cells[1].Value);
-            Assert.Equal("Temp(°F)", Table(f, 1).Columns["Column3"].HeaderText);
+            Ui.Pump(2000, () => Ui.Table(f, 1).Rows.Count == Rows);
+            Assert.Equal("21.5", Ui.Table(f, 1).Rows[1].Cells[1].Value);
+            Assert.Equal("Temp(°F)", Ui.Table(f, 1).Columns["Column3"].HeaderText);
 
             string notZimtr = Path.GetTempFileName();
             File.WriteAllText(notZimtr, "Number,Temp\r\n1,2\r\n");
@@ -67,7 +65,7 @@ namespace DT_171H.Tests
             MainForm f = Ui.Start();
             Ui.FilePath = Zimtr("ssd");
             Ui.Click(f, "toolStripButton_open");
-            Ui.Pump(2000, () => Table(f, 1).Rows.Count == Rows);
+            Ui.Pump(2000, () => Ui.Table(f, 1).Rows.Count == Rows);
             string csv = Path.GetTempFileName() + ".CSV", zimtr = Path.GetTempFileName() + ".ZIMTR";
             Ui.FilePath = csv; Ui.FileType = 1;
             Ui.Click(f, "toolStripButton_save");
@@ -77,13 +75,13 @@ namespace DT_171H.Tests
 
             Ui.FilePath = zimtr; Ui.FileType = 0;
             Ui.Click(f, "toolStripButton_save");
-            Table(f, 1).Rows.Clear();
+            Ui.Table(f, 1).Rows.Clear();
             Ui.FilePath = zimtr;
             Ui.Click(f, "toolStripButton_open");
-            Ui.Pump(2000, () => Table(f, 1).Rows.Count == Rows);
-            Assert.Equal("20.5", Table(f, 1).Rows[0].Cells[1].Value);
+            Ui.Pump(2000, () => Ui.Table(f, 1).Rows.Count == Rows);
+            Assert.Equal("20.5", Ui.Table(f, 1).Rows[0].Cells[1].Value);
 
-            Table(f, 1).Rows.Clear();
+            Ui.Table(f, 1).Rows.Clear();
             Ui.Click(f, "toolStripButton_save");
             Assert.Contains("Data is not saved!", Ui.Messages);
         }
@@ -92,14 +90,14 @@ namespace DT_171H.Tests
         public void ClearEmptiesRealTimeTableAndChartAfterYes()
         {
             MainForm f = Ui.Start(startFile: Zimtr("ssd"));
-            Real(f).ItemSortIndex = 0;
-            Table(f, 0).Rows.Add("1", "20.0", "40.0", "now");
+            Ui.Real(f).ItemSortIndex = 0;
+            Ui.Table(f, 0).Rows.Add("1", "20.0", "40.0", "now");
             Ui.Answer = "No";
-            Ui.Click(Real(f), "clearToolStripMenuItem");
-            Assert.Equal(1, Table(f, 0).Rows.Count);
+            Ui.Click(Ui.Real(f), "clearToolStripMenuItem");
+            Assert.Equal(1, Ui.Table(f, 0).Rows.Count);
             Ui.Answer = "Yes";
-            Ui.Click(Real(f), "clearToolStripMenuItem");
-            Assert.Equal(0, Table(f, 0).Rows.Count);
+            Ui.Click(Ui.Real(f), "clearToolStripMenuItem");
+            Assert.Equal(0, Ui.Table(f, 0).Rows.Count);
             Assert.Equal(0, Points(f, "userControl_Chart1"));
         }
 

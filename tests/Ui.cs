@@ -32,6 +32,10 @@ namespace DT_171H.Tests
             throw new MissingFieldException(name);
         }
 
+        public static RealTimeForm Real(MainForm f) { return Get<RealTimeForm>(f, "realForm"); }
+
+        public static DataGridView Table(MainForm f, int tab) { return Get<DataGridView>(Real(f), tab == 0 ? "dataGridView1" : "dataGridView2"); }
+
         public static void Click(object form, string item)
         {
             object c = Get<object>(form, item);
