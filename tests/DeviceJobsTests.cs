@@ -111,12 +111,15 @@ namespace DT_171H.Tests
                 Ui.Get<ComboBox>(d, "comboBox_sampleRate").SelectedItem = "10s";
                 Ui.Get<ComboBox>(d, "comboBox_tempUnit").SelectedIndex = 1;
                 Ui.Get<TextBox>(d, "tab3TextName").Text = "LAB9";
+                Ui.Get<RadioButton>(d, "radioButton_manual").Checked = true;
                 Ui.Click(d, "button_setup");
             });
             Ui.Click(f, "toolStripButton_downloadSetting");
-            Assert.Equal(new[] { "Setting a new record will clear the data in device, continue?", "Setting Succeed！" }, Ui.Messages);
+            Assert.Equal(new[] { "Setting a new record will clear the data in device, continue?",
+                "To start logging,you must press the button once in housing of datalogger." }, Ui.Messages);
             string state = File.ReadAllText(Ui.Logger);
             Assert.Contains("name LAB9\n", state);
+            Assert.Contains("setup 803E00000A0000001401", state); // interval 10 s, LED 20 s, manual start
             Assert.DoesNotContain("sample", state);
             Assert.Equal(1, Ui.Settings["temp_sort"]);
 
