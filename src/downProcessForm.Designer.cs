@@ -25,12 +25,12 @@ namespace DT_171H
             // 
             this.progressBar1.Location = new System.Drawing.Point(12, 20);
             this.progressBar1.Name = "progressBar1";
-            this.progressBar1.Size = new System.Drawing.Size(360, 23);
+            this.progressBar1.Size = new System.Drawing.Size(279, 23);
             this.progressBar1.TabIndex = 0;
             // 
             // button_cancel
             // 
-            this.button_cancel.Location = new System.Drawing.Point(297, 56);
+            this.button_cancel.Location = new System.Drawing.Point(297, 20);
             this.button_cancel.Name = "button_cancel";
             this.button_cancel.Size = new System.Drawing.Size(75, 23);
             this.button_cancel.TabIndex = 1;
@@ -41,7 +41,7 @@ namespace DT_171H
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(384, 91);
+            this.ClientSize = new System.Drawing.Size(384, 63);
             this.ControlBox = false;
             this.Controls.Add(this.progressBar1);
             this.Controls.Add(this.button_cancel);

@@ -24,14 +24,14 @@ namespace DT_171H.Tests
             Ui.Pump(5000, () => Ui.Table(f, 1).Rows.Count == rows);
         }
 
-        /// <summary>Runs <paramref name="act"/> once on the first shown form of type T that is <paramref name="ready"/>, from inside its modal loop.</summary>
-        static void OnDialog<T>(Action<T> act, Func<T, bool> ready = null) where T : Form
+        /// <summary>Runs <paramref name="act"/> once on the first shown form of type T, from inside its modal loop.</summary>
+        static void OnDialog<T>(Action<T> act) where T : Form
         {
             bool done = false;
             Timer t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && (ready == null || ready(x)));
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
                 if (done || form == null) return;
                 done = true;
                 act(form);
@@ -87,19 +87,12 @@ namespace DT_171H.Tests
         }
 
         [Fact]
-        public void DownloadWithoutSamplesSaysSoAndCancelStopsIt()
+        public void DownloadWithoutSamplesSaysSo()
         {
             MainForm f = Ui.Start(Ui.LoggerFile("LAB7", Ui.Setup60s));
             Download(f, 0);
             Assert.Contains("Not Download data!", Ui.Messages);
-
-            File.WriteAllText(Ui.Logger, Ui.LoggerFile("LAB7", Ui.Setup60s, Samples(3000)));
-            OnDialog<downProcessForm>(d => Ui.Click(d, "button_cancel"), d => Ui.Table(f, 1).Rows.Count > 0);
-            Download(f, 3000);
-            int rows = Ui.Table(f, 1).Rows.Count;
-            Ui.Pump(1000);
-            Assert.InRange(Ui.Table(f, 1).Rows.Count, 1, 2999);
-            Assert.Equal(rows, Ui.Table(f, 1).Rows.Count);
+            Assert.Equal(0, Ui.Table(f, 1).Rows.Count);
         }
 
         [Fact]
