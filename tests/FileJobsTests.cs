@@ -40,6 +40,7 @@ namespace DT_171H.Tests
             Ui.Pump(2000, () => Ui.Table(f, 1).Rows.Count == Rows);
             Assert.Equal(Rows, Ui.Table(f, 1).Rows.Count);
             Assert.Equal(2 * Rows, Points(f, "userControl_Chart2"));
+            Assert.Equal("Temp(°C)", Ui.Table(f, 1).Columns["Column3"].HeaderText);
         }
 
         [Fact]

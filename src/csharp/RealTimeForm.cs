@@ -121,6 +121,7 @@ namespace DT_171H
         {
             try
             {
+                isfirstOpen = true;
                 using (FileStream fileStream = new FileStream(meterFile, FileMode.Open))
                 {
                     BinaryFormatter binaryFomatter = new BinaryFormatter();
