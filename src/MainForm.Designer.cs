@@ -800,7 +800,7 @@ namespace DT_171H
         /// </summary>
         void toolStripButton_download_Click(object sender, EventArgs e)
         {
-            if (hiddev == null)
+            if (hiddev == null && Connect_Mode != CONNECTTYPE.CON_BLUETOOTH)
             {
                 return;
             }
@@ -820,6 +820,8 @@ namespace DT_171H
             isDownMode = true;
             if (Connect_Mode == CONNECTTYPE.CON_BLUETOOTH)
             {
+                realForm.isDownload = true;
+                realForm.isfirstDownload = true;
                 bluetoothIsWhile = true;
                 Thread thread1 = new Thread(new ThreadStart(SendSelectInfoAndDownDataBytes));
                 thread1.IsBackground = true;
@@ -1700,7 +1702,7 @@ namespace DT_171H
                         {
                             if (this.toolStripButton_Connect.Checked)
                                 sendBluetoothRealTimeByteFlag++;
-                            else
+                            else if (sendBluetoothSelectInfoAndDownloadByteFlag != -2)//-2: no data, the sending thread closes the dialog
                                 sendBluetoothSelectInfoAndDownloadByteFlag++;
                         }
                     }
@@ -1708,7 +1710,17 @@ namespace DT_171H
                     {
                         if (sendBluetoothSettingByteFlag == 3)
                         {
-                            MessageBox.Show(AppString.showHex(b));
+                            bool passed = AppString.showHex(b).Trim() == Class1.re_con_bluetooth_send_2;
+                            this.BeginInvoke((MethodInvoker)delegate
+                            {
+                                foreach (Form owned in this.OwnedForms)
+                                {
+                                    if (owned is downLoadSetting && owned.Visible)
+                                    {
+                                        ((downLoadSetting)owned).BluetoothSettingResult = passed;
+                                    }
+                                }
+                            });
                         }
                         return;
                     }
@@ -1812,6 +1824,14 @@ namespace DT_171H
                                         return;
                                     }
                                     this.number = number;
+                                    pkgNum = number / 15;
+                                    if (number % 15 > 0)
+                                    {
+                                        pkgNum++;
+                                    }
+                                    pkgNum++;//the end frame is handed to addrByte too
+                                    PacketNumber = 0;
+                                    isLastPake = false;
                                     interval = dt171protocal.getSamplesInterval(ss);
                                     start_time = dt171protocal.getSamplesDateTime(ss);
                                     reListBluetoothBytes.Clear();
@@ -1918,7 +1938,9 @@ namespace DT_171H
                               Array.Copy(mybt, rrbyte, mybt.Length);
                               Thread addrThread = new Thread(addrByte);
                               addrThread.IsBackground = true;
+                              PacketNumber++;
                               addrThread.Start(rrbyte);
+                              addrThread.Join();
                               isLastPake = false;
                               reListBluetoothBytes.Clear();
                               break;
@@ -1948,7 +1970,9 @@ namespace DT_171H
                               //开线程
                               Thread addrThread = new Thread(addrByte);
                               addrThread.IsBackground = true;
+                              PacketNumber++;
                               addrThread.Start(resb);
+                              addrThread.Join();
 
                               if (reListBluetoothBytes.Count >= 64 ||
                                   (reListBluetoothBytes.Count > 1

@@ -24,21 +24,6 @@ namespace DT_171H.Tests
             Ui.Pump(5000, () => Ui.Table(f, 1).Rows.Count == rows);
         }
 
-        /// <summary>Runs <paramref name="act"/> once on the first shown form of type T, from inside its modal loop.</summary>
-        static void OnDialog<T>(Action<T> act) where T : Form
-        {
-            bool done = false;
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (done || form == null) return;
-                done = true;
-                act(form);
-            };
-            t.Start();
-        }
-
         [Fact]
         public void StartWithLoggerShowsItsName()
         {
@@ -99,7 +84,7 @@ namespace DT_171H.Tests
         public void SetupWritesTheLoggerAndTheNextRunUsesIt()
         {
             MainForm f = Ui.Start(Ui.LoggerFile("LAB7", Ui.Setup60s, Samples(5)));
-            OnDialog<downLoadSetting>(d =>
+            Ui.OnDialog<downLoadSetting>(d =>
             {
                 Ui.Get<ComboBox>(d, "comboBox_sampleRate").SelectedItem = "10s";
                 Ui.Get<ComboBox>(d, "comboBox_tempUnit").SelectedIndex = 1;
@@ -133,7 +118,7 @@ namespace DT_171H.Tests
         {
             MainForm f = Ui.Start();
             string record = null, lowInCelsius = null;
-            OnDialog<downLoadSetting>(d =>
+            Ui.OnDialog<downLoadSetting>(d =>
             {
                 Ui.Get<ComboBox>(d, "comboBox_sampleRate").SelectedItem = "10s";
                 Ui.Pump(1500);

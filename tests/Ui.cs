@@ -42,6 +42,29 @@ namespace DT_171H.Tests
             if (c is ToolStripItem) ((ToolStripItem)c).PerformClick(); else ((Button)c).PerformClick();
         }
 
+        /// <summary>Runs <paramref name="act"/> once on the first shown form of type T, from inside its modal loop.
+        /// A dialog still open 10 s after that is closed, with the message "T left open", so that the test fails, not hangs.</summary>
+        public static void OnDialog<T>(Action<T> act) where T : Form
+        {
+            T shown = null;
+            DateTime deadline = DateTime.MaxValue;
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                if (shown != null && shown.Visible && DateTime.Now > deadline)
+                {
+                    Messages.Add(typeof(T).Name + " left open");
+                    shown.Close();
+                }
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (shown != null || form == null) return;
+                shown = form;
+                act(form);
+                deadline = DateTime.Now.AddSeconds(10);
+            };
+            t.Start();
+        }
+
         /// <summary>A new MainForm, shown, with a logger state file (null: no logger attached).</summary>
         public static MainForm Start(string loggerState = null, string startFile = "")
         {
