@@ -822,6 +822,7 @@ namespace DT_171H
             {
                 realForm.isDownload = true;
                 realForm.isfirstDownload = true;
+                realForm.isFileSave = false;
                 bluetoothIsWhile = true;
                 Thread thread1 = new Thread(new ThreadStart(SendSelectInfoAndDownDataBytes));
                 thread1.IsBackground = true;
@@ -993,6 +994,7 @@ namespace DT_171H
                         Thread thread = new Thread(new ThreadStart(whileSendBluetoothBytes));
                         thread.IsBackground = true;
                         thread.Start();
+                        realForm.ItemSortIndex = 0;
                         return;
                     }
                     AbortDeviceThread();
@@ -1240,6 +1242,7 @@ namespace DT_171H
             ClassBluetooth4 Class1 = new ClassBluetooth4();
             reListBluetoothBytes.Clear();
             sendBluetoothRealTimeByteFlag = -1;
+            sendBluetoothSelectInfoAndDownloadByteFlag = -1;
             while (true)
             {
                 try
@@ -1251,6 +1254,7 @@ namespace DT_171H
                         return;
                     }
                     Thread.Sleep(1000);
+                    realForm.isFileSave = false;
                     if (sendBluetoothRealTimeByteFlag == -1)
                     {
                         BluetoothSendBytes(Class1.sendRealTimeBytes1);

@@ -22,6 +22,10 @@ namespace DT_171H.Tests
         public static int FileType;
         static System.Windows.Forms.Timer timer;
 
+        // Mono's window code can throw while a later test's window is shown (a dialog of an earlier test is disposed);
+        // unhandled, Mono then exits the application, closing every test's window, and those with unsaved data ask to save.
+        static Ui() { Application.ThreadException += (s, e) => Console.Error.WriteLine(e.Exception); }
+
         public static T Get<T>(object o, string name)
         {
             for (Type t = o.GetType(); t != null; t = t.BaseType)
