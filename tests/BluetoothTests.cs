@@ -177,6 +177,12 @@ namespace DT_171H.Tests
         public void RealTimeShowsTheLoggersReadings()
         {
             Connect();
+            RealTime();
+        }
+
+        /// <summary>Real-time started, the logger's reading listed as the Real-time table's one row, Real-time stopped.</summary>
+        void RealTime()
+        {
             Ui.Click(f, "toolStripButton_Connect");
             Assert.Equal(c.sendRealTimeBytes1, Ack(28));
             Assert.Equal(c.sendRealTimeBytes2, Ack(19));
@@ -229,15 +235,9 @@ namespace DT_171H.Tests
             Download(20);
             Ui.FilePath = dir + "/download.ZIMTR"; Ui.FileType = 0;
             f.Close(); // Yes: the download is saved
-            Ui.Click(f, "toolStripButton_Connect");
-            Assert.Equal(c.sendRealTimeBytes1, Ack(28));
-            Ack(19);
-            Reply(c.re_realtime_string + " 3F 07 00 00 06 C4 09 88 13");
-            Ui.Pump(2000, () => Ui.Table(f, 0).Rows.Count == 1);
-            Assert.Equal(new object[] { "1", "77.0", "50.0" }, Ui.Table(f, 0).Rows[0].Cells.Cast<DataGridViewCell>().Take(3).Select(x => x.Value));
+            RealTime();
             Assert.Equal(20, Ui.Table(f, 1).Rows.Count);
             Assert.True(File.Exists(dir + "/download.ZIMTR"));
-            Ui.Click(f, "toolStripButton_Connect");
             Ui.Answer = "No";
             f.Close();
             Assert.Equal(new[] { "Download  will stop  recording the data in device,continue?", "Do you want to save the record data", "Do you want to save the record data" }, Ui.Messages);
