@@ -260,9 +260,9 @@ namespace DT_171H
 
             byte[] size171 = { 0x1d, 0x03 };
             dt171Data data171 = new dt171Data();
-            data171.data_num_total = UInt32.Parse(this.textBox_maxRecord.Text);
+            data171.data_num_total = UInt16.Parse(this.textBox_maxRecord.Text);
             data171.data_num_current = 0;
-            data171.data_num_interval = (ulong)getTimeToSec(comboBox_sampleRate.SelectedItem.ToString());
+            data171.data_num_interval = (uint)getTimeToSec(comboBox_sampleRate.SelectedItem.ToString());
             data171.led_num_interval = (byte)getLedinterval();
             data171.start_model = (byte)(this.radioButton_instant.Checked == true ? 0 : 1);
             data171.alarm_enable = (byte)(this.checkBox_enable_low_high.Checked == true ? 1 : 0);
@@ -270,10 +270,10 @@ namespace DT_171H
             {
                 float t0 = (float)( (float)numericUpDown_temp_low.Value - 32);
                 float t1 = t0 / 1.8f;
-                int t2 = (int)(t1 * 100);
+                short t2 = Convert.ToInt16(t1 * 100);
                 float t0h = (float)((float)numericUpDown_temp_high.Value - 32);
                 float t1h = t0h / 1.8f;
-                int t2h = (int)(t1h * 100);
+                short t2h = Convert.ToInt16(t1h * 100);
                 data171.temp_low_alarm = t2;
                 data171.temp_high_alarm = t2h;
             }
@@ -281,13 +281,13 @@ namespace DT_171H
             {
                 float t0 = (float)((float)numericUpDown_temp_low.Value * 100);
                 float t0h = (float)((float)numericUpDown_temp_high.Value * 100);
-                data171.temp_low_alarm = Convert.ToInt32(t0);
-                data171.temp_high_alarm = Convert.ToInt32(t0h);
+                data171.temp_low_alarm = Convert.ToInt16(t0);
+                data171.temp_high_alarm = Convert.ToInt16(t0h);
             }
             float t3l = (float)(((float)numericUpDown_hum_low.Value) * 100);
             float t3h = (float)(((float)numericUpDown_hum_high.Value) * 100);
-            data171.hum_low_alarm = Convert.ToInt32(t3l);
-            data171.hum_high_alarm = Convert.ToInt32(t3h);
+            data171.hum_low_alarm = Convert.ToInt16(t3l);
+            data171.hum_high_alarm = Convert.ToInt16(t3h);
             if (comboBox_tempUnit.SelectedIndex == 0)
             {
                 data171.temp_unit = 1;
@@ -295,7 +295,7 @@ namespace DT_171H
             else
                 data171.temp_unit = 0;
             DateTime dt = DateTime.Now;
-            data171.num_year = dt.Year;
+            data171.num_year = (Int16)dt.Year;
             data171.num_month = (byte)dt.Month;
             data171.num_day = (byte)dt.Day;
             data171.num_hour = (byte)dt.Hour;

@@ -48,7 +48,7 @@ namespace DT_171H.Tests
         }
 
         [Fact]
-        public void SetupBlockIsLaidOutInOffsetOrder()
+        public void SetupBlockKeepsEachFieldInItsOwnBytes()
         {
             dt171Data d = new dt171Data();
             d.data_num_total = 16000;
@@ -68,6 +68,7 @@ namespace DT_171H.Tests
             d.num_hour = 14;
             d.num_minute = 30;
             d.num_second = 5;
+            d.data_num_interval = 3600; d.temp_low_alarm = -500; d.num_year = 2026; // set again after the fields beside them
             Assert.Equal("80 3E 00 00 10 0E 00 00 14 01 01 0C FE A0 0F D0 07 70 17 01 EA 07 0C 0A 0E 1E 05 00 ",
                 AppString.showHex(AppString.StructureToByteArray2(d)));
         }

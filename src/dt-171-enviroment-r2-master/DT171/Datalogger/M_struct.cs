@@ -7,13 +7,13 @@ namespace DT_171H
     public struct dt171Data
     {
         [FieldOffset(0)]
-        public UInt32 data_num_total;
+        public UInt16 data_num_total;
 
         [FieldOffset(2)]
-        public UInt32 data_num_current;
+        public UInt16 data_num_current;
 
         [FieldOffset(4)]
-        public UInt64 data_num_interval;
+        public UInt32 data_num_interval;
 
         [FieldOffset(8)]
         public byte led_num_interval;
@@ -25,22 +25,22 @@ namespace DT_171H
         public byte alarm_enable;
 
         [FieldOffset(11)]
-        public Int32 temp_low_alarm;
+        public Int16 temp_low_alarm;
 
         [FieldOffset(13)]
-        public Int32 temp_high_alarm;
+        public Int16 temp_high_alarm;
 
         [FieldOffset(15)]
-        public Int32 hum_low_alarm;
+        public Int16 hum_low_alarm;
 
         [FieldOffset(17)]
-        public Int32 hum_high_alarm;
+        public Int16 hum_high_alarm;
 
         [FieldOffset(19)]
         public byte temp_unit;
 
         [FieldOffset(20)]
-        public Int32 num_year;
+        public Int16 num_year;
 
         [FieldOffset(22)]
         public byte num_month;

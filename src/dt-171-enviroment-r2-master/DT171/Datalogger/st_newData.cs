@@ -8,16 +8,16 @@ namespace DT_171H.data
     {
 
         [FieldOffset(0)]
-        public UInt32 data_num;
+        public UInt16 data_num;
 
         [FieldOffset(2)]
-        public Int32 data_temp;
+        public Int16 data_temp;
 
         [FieldOffset(4)]
-        public Int32 data_hum;
+        public Int16 data_hum;
 
         [FieldOffset(6)]
-        public Int32 num_year;
+        public Int16 num_year;
 
         [FieldOffset(8)]
         public byte num_month;
