@@ -804,7 +804,6 @@ namespace DT_171H
             {
                 return;
             }
-            this.toolStripButton_Connect.Checked = false;
             if (MessageBox.Show("Download  will stop  recording the data in device,continue?", "Download data", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != System.Windows.Forms.DialogResult.Yes)
             {
                 return;
@@ -991,9 +990,9 @@ namespace DT_171H
                     if (Connect_Mode == CONNECTTYPE.CON_BLUETOOTH)
                     {
                         bluetoothIsWhile = true;
-                        Thread thread = new Thread(new ThreadStart(whileSendBluetoothBytes));
-                        thread.IsBackground = true;
-                        thread.Start();
+                        Thread_sendAndRev = new Thread(new ThreadStart(whileSendBluetoothBytes));
+                        Thread_sendAndRev.IsBackground = true;
+                        Thread_sendAndRev.Start();
                         realForm.ItemSortIndex = 0;
                         return;
                     }
@@ -1279,6 +1278,7 @@ namespace DT_171H
             try
             {
                 sendBluetoothSelectInfoAndDownloadByteFlag = -1;
+                sendBluetoothRealTimeByteFlag = -1;
                 ClassBluetooth4 Class1 = new ClassBluetooth4();
 
                 reListBluetoothBytes.Clear();
@@ -1504,7 +1504,7 @@ namespace DT_171H
             {
                 if (b.Length == Class1.re_1hex_byte.Length)
                 {
-                    if (b.ToString().ToLower().Equals(Class1.re_1hex_byte.ToString().ToLower()))
+                    if (AppString.showHex(b).ToLower().Equals(AppString.showHex(Class1.re_1hex_byte).ToLower()))
                     {
                         processFlag++;
                         bluetoothRevStatus = BLUETOOTH_REV_STATUS.REV_DeviceInit1;
@@ -1517,7 +1517,7 @@ namespace DT_171H
                     Array.Copy(b, temp1, Class1.re_1hex_byte.Length);
                     Array.Copy(b, Class1.re_1hex_byte.Length, temp2, 0, Class1.re_2hex_byte.Length);
 
-                    if (temp1.ToString().ToLower().Equals(Class1.re_1hex_byte.ToString().ToLower()))
+                    if (AppString.showHex(temp1).ToLower().Equals(AppString.showHex(Class1.re_1hex_byte).ToLower()))
                     {
                         processFlag++;
                         bluetoothRevStatus = BLUETOOTH_REV_STATUS.REV_DeviceInit1;
@@ -1540,7 +1540,7 @@ namespace DT_171H
                         Array.Copy(ss, temp1, Class1.re_1hex_byte.Length);
                         Array.Copy(ss, Class1.re_1hex_byte.Length, temp2, 0, Class1.re_2hex_byte.Length);
 
-                        if (temp1.ToString().ToLower().Equals(Class1.re_1hex_byte.ToString().ToLower()))
+                        if (AppString.showHex(temp1).ToLower().Equals(AppString.showHex(Class1.re_1hex_byte).ToLower()))
                         {
                             processFlag++;
                             bluetoothRevStatus = BLUETOOTH_REV_STATUS.REV_DeviceInit1;
@@ -1852,7 +1852,7 @@ namespace DT_171H
                                         down_process.progressBar1.Maximum = number / 15 + 1;
                                     }
                                     this.number = 0; num = 0;
-                                    System.IO.File.WriteAllText(@"c:\abc.txt", AppString.showHex(ss));
+                                    System.IO.File.WriteAllText(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "abc.txt"), AppString.showHex(ss));
                                 }
                             }
                             else
@@ -1921,8 +1921,8 @@ namespace DT_171H
                       }
                   }
                   reListBluetoothBytes.AddRange(tempAllList);
-                  if (reListBluetoothBytes[0] == (byte)0x3f
-                      && reListBluetoothBytes.Count > 2
+                  if (reListBluetoothBytes.Count > 2
+                      && reListBluetoothBytes[0] == (byte)0x3f
                       && reListBluetoothBytes.Count >= (reListBluetoothBytes[1] + 2))
                       while (true)
                       {
@@ -1953,7 +1953,7 @@ namespace DT_171H
                           {
                               if (!isLastPake && count2 > 2 && reListBluetoothBytes[1] != (byte)0x3e)
                               {
-                                  if (count2 + 2 >= reListBluetoothBytes[1])
+                                  if (count2 >= reListBluetoothBytes[1] + 2)
                                   {
                                       Array.Copy(ss, resb, (reListBluetoothBytes[1]) + 2);
                                       reListBluetoothBytes.RemoveRange(0, reListBluetoothBytes[1] + 2);

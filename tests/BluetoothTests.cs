@@ -229,6 +229,27 @@ namespace DT_171H.Tests
         }
 
         [Fact]
+        public void DownloadDuringRealTimeStopsItFirst()
+        {
+            Connect();
+            Ui.Click(f, "toolStripButton_Connect");
+            Ack(28);
+            Ack(19);
+            Reply(c.re_realtime_string + " 3F 07 00 00 06 C4 09 88 13");
+            Ack(28); // the next reading asked for
+            Ack(19);
+            Ui.Answer = "No";
+            Ui.Click(f, "toolStripButton_download");
+            Assert.True(Ui.Get<ToolStripButton>(f, "toolStripButton_Connect").Checked);
+            Ui.Answer = "Yes";
+            Download(19); // the last data packet comes in two notifications
+            Assert.False(Ui.Get<ToolStripButton>(f, "toolStripButton_Connect").Checked);
+            Assert.Equal(19, Ui.Table(f, 1).Rows.Count);
+            Ui.Pump(1500);
+            Assert.Equal(0, dongle.BytesToRead); // real-time asks for nothing more
+        }
+
+        [Fact]
         public void RealTimeAfterDownloadListsItsReadingAndExitAsksToSave()
         {
             Connect();
