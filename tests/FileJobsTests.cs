@@ -41,6 +41,11 @@ namespace DT_171H.Tests
             Assert.Equal(Rows, Ui.Table(f, 1).Rows.Count);
             Assert.Equal(2 * Rows, Points(f, "userControl_Chart2"));
             Assert.Equal("Temp(°C)", Ui.Table(f, 1).Columns["Column3"].HeaderText);
+
+            string other = Path.GetTempFileName(); // another program's serialized data
+            using (FileStream fs = File.Create(other)) new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(fs, new System.Collections.Hashtable());
+            Ui.Start(startFile: other);
+            Assert.Equal(new[] { "System.Collections.Hashtable is not in a meter file" }, Ui.Messages); // refused before it is built
         }
 
         [Fact]
@@ -92,7 +97,7 @@ namespace DT_171H.Tests
         {
             MainForm f = Ui.Start(startFile: Zimtr("ssd"));
             Ui.Real(f).ItemSortIndex = 0;
-            Ui.Table(f, 0).Rows.Add("1", "20.0", "40.0", "now");
+            Reading(f);
             Ui.Answer = "No";
             Ui.Click(Ui.Real(f), "clearToolStripMenuItem");
             Assert.Equal(1, Ui.Table(f, 0).Rows.Count);
@@ -100,6 +105,17 @@ namespace DT_171H.Tests
             Ui.Click(Ui.Real(f), "clearToolStripMenuItem");
             Assert.Equal(0, Ui.Table(f, 0).Rows.Count);
             Assert.Equal(0, Points(f, "userControl_Chart1"));
+            Reading(f); // recording goes on: the chart starts again, and the data to save holds only what follows the clear
+            Assert.Equal(2, Points(f, "userControl_Chart1"));
+            Assert.Equal(new[] { "hsd", "1" }, Ui.Real(f).dataList_realtime.Select(r => r[0]));
+        }
+
+        /// <summary>One real-time reading (25.00 °C, 50.00 %RH) handed to the Real-time view, as the device threads do.</summary>
+        static void Reading(MainForm f)
+        {
+            int rows = Ui.Table(f, 0).Rows.Count;
+            Ui.Real(f).getbyteHex = new byte[] { 0x3F, 7, 0, 0, 6, 0xC4, 0x09, 0x88, 0x13 };
+            Ui.Pump(2000, () => Ui.Table(f, 0).Rows.Count > rows);
         }
 
         [Fact]

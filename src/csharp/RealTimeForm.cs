@@ -88,9 +88,10 @@ namespace DT_171H
                     return;
                 }
                 
-                using (FileStream fileStream = new FileStream(path, FileMode.Open))
+                using (FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.Read))
                 {
                     BinaryFormatter binaryFomatter = new BinaryFormatter();
+                    binaryFomatter.Binder = new ClassSerializeBinder();
                     ClassSerialize deSerializeData = binaryFomatter.Deserialize(fileStream) as ClassSerialize;
                     fileStream.Close();
 
@@ -122,9 +123,10 @@ namespace DT_171H
             try
             {
                 isfirstOpen = true;
-                using (FileStream fileStream = new FileStream(meterFile, FileMode.Open))
+                using (FileStream fileStream = new FileStream(meterFile, FileMode.Open, FileAccess.Read))
                 {
                     BinaryFormatter binaryFomatter = new BinaryFormatter();
+                    binaryFomatter.Binder = new ClassSerializeBinder();
                     ClassSerialize deSerializeData = binaryFomatter.Deserialize(fileStream) as ClassSerialize;
                     fileStream.Close();
 
@@ -505,7 +507,7 @@ namespace DT_171H
             {
                 //获取数据头 确定温度方式
                 string type = value[0];
-                if (isfirstOpen)
+                if (isfirstOpen && type != "ssd" && type != "hsd")
                 {
                     //显示华氏度（"hsd"）一个字符串；
                     if (type == "hsd")
@@ -599,7 +601,7 @@ namespace DT_171H
             {
 
 
-                if (dataGridView1.Rows.Count == maxNum)
+                if (dataGridView1.Rows.Count >= maxNum)
                 {
                     e.Graphics.DrawString("Record data is already the maximum", new Font("Arial", 12, FontStyle.Bold),
                     Brushes.Gray, new PointF(11, 96));
@@ -1127,6 +1129,8 @@ namespace DT_171H
                     humList1.Clear();
                     tempList1.Clear();
                     recordNum = 0;
+                    isfirstRecode = true;
+                    dataList_realtime.Clear();
                 }
                 catch { }
             }
