@@ -2,8 +2,10 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DT_171H.Chart;
+using DT_171H.DeviceLibs;
 using Xunit;
 
 namespace DT_171H.Tests
@@ -30,6 +32,14 @@ namespace DT_171H.Tests
             MainForm f = Ui.Start(Ui.LoggerFile("LAB7", Ui.Setup60s));
             Assert.Equal("Connect Success:LAB7", Status(f));
             Assert.Equal("171C", f.deviceType);
+
+            byte[] report = new byte[64];
+            bool got = true;
+            Thread read = new Thread(() => got = HIDDeviceManager.Read(f.hiddev.MyHandle, ref report)) { IsBackground = true };
+            read.Start();
+            Assert.True(read.Join(5000)); // a read with no report waiting comes back empty, it does not wait for one
+            Assert.False(got);
+            Assert.Equal(new byte[64], report);
         }
 
         [Fact]

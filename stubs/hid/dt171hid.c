@@ -10,14 +10,18 @@
  *   reading 23.50 45.20     (what the sensor reads, degrees C and %RH; real-time goes through them in turn)
  *   sample 22.10 50.00      (the recorded samples that Download reads)
  * The logger answers the commands of shared/PROTOCOL.md from that state and writes it back.
+ * As on Windows, a read on a handle opened without FILE_FLAG_OVERLAPPED waits for the next report;
+ * an overlapped read with no report waiting stays pending until the logger answers or CancelIo.
  * Built by the project's build as libdt171hid.so (linked as libhid.so and libsetupapi.so);
  * kernel32.dll maps to __Internal under Mono, so start Mono with LD_PRELOAD=libdt171hid.so.
  */
+#include <errno.h>
 #include <pthread.h>
 #include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include <unistd.h>
 
 #define DEVICE_HANDLE ((void *)0x171)
 #define INFO_SET ((void *)0x5e7)
@@ -25,16 +29,24 @@
 #define DEVICE_PATH "\\\\?\\hid#vid_2047&pid_0301#dt171"
 #define MAX_VALUES 20000
 #define REPORT 64
+#define STATUS_PENDING 0x103
+#define STATUS_CANCELLED 0xC0000120
+#define FILE_FLAG_OVERLAPPED 0x40000000
 
 typedef struct { uint32_t d1; uint16_t d2, d3; uint8_t d4[8]; } GUID;
 typedef struct { int cbSize; GUID guid; int flags; void *reserved; } SP_DEVICE_INTERFACE_DATA;
 typedef struct { int size; uint16_t vendor, product, version; } HIDD_ATTRIBUTES;
+typedef struct { int signaled; } EVENT;
+typedef struct { uintptr_t internal, internal_high; uint32_t offset, offset_high; EVENT *event; } OVERLAPPED;
 
 static const GUID hid_guid = { 0x4D1E55B2, 0xF16F, 0x11CF, { 0x88, 0xCB, 0x00, 0x11, 0x11, 0x00, 0x00, 0x30 } };
 static __thread int last_error;
 static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
 static unsigned char reply[REPORT];
-static int has_reply, reading_index;
+static int has_reply, reading_index, overlapped_io;
+static OVERLAPPED *pending; /* the overlapped read waiting for a report */
+static unsigned char *pending_buf;
+static int pending_len;
 
 static struct {
     char model[8], name[17];
@@ -157,6 +169,26 @@ static void answer(const unsigned char *r)
     has_reply = 1;
 }
 
+/* Mono's Marshal.GetLastWin32Error reads errno */
+static int fail(int code)
+{
+    last_error = errno = code;
+    return 0;
+}
+
+/* the report goes to buf; ov (if any) completes with it */
+static int take_reply(unsigned char *buf, int n, OVERLAPPED *ov)
+{
+    memcpy(buf, reply, n);
+    has_reply = 0;
+    if (ov) {
+        ov->internal = 0;
+        ov->internal_high = n;
+        ov->event->signaled = 1;
+    }
+    return n;
+}
+
 /* hid.dll */
 void HidD_GetHidGuid(GUID *guid) { *guid = hid_guid; }
 
@@ -205,39 +237,101 @@ void *CreateFile(const char *path, unsigned access, int share, void *security, i
         last_error = 2; /* ERROR_FILE_NOT_FOUND */
         return INVALID_HANDLE;
     }
+    overlapped_io = (flags & FILE_FLAG_OVERLAPPED) != 0;
     return DEVICE_HANDLE;
 }
 
-int WriteFile(void *h, const unsigned char *buf, int n, int *written, void *overlapped)
+int WriteFile(void *h, const unsigned char *buf, int n, int *written, OVERLAPPED *ov)
 {
     int ok = 0;
     pthread_mutex_lock(&lock);
     has_reply = 0;
     if (h == DEVICE_HANDLE && n >= REPORT && buf[0] == 0x3F && load()) {
         answer(buf);
+        if (pending) {
+            take_reply(pending_buf, pending_len, pending);
+            pending = NULL;
+        }
+        if (ov) {
+            ov->internal = 0;
+            ov->internal_high = n;
+            ov->event->signaled = 1;
+        }
         ok = 1;
     }
     pthread_mutex_unlock(&lock);
     *written = ok ? n : 0;
-    if (!ok) last_error = 1167; /* ERROR_DEVICE_NOT_CONNECTED */
-    return ok;
+    return ok ? 1 : fail(1167); /* ERROR_DEVICE_NOT_CONNECTED */
 }
 
-int ReadFile(void *h, unsigned char *buf, int n, int *read, void *overlapped)
+int ReadFile(void *h, unsigned char *buf, int n, int *read, OVERLAPPED *ov)
 {
-    int ok = 0;
+    int len = n < REPORT ? n : REPORT;
+    *read = 0;
+    if (ov) ov->event->signaled = 0;
     pthread_mutex_lock(&lock);
+    while (!ov && !overlapped_io && h == DEVICE_HANDLE && !has_reply && attached()) {
+        pthread_mutex_unlock(&lock);
+        usleep(10000);
+        pthread_mutex_lock(&lock);
+    }
     if (h == DEVICE_HANDLE && has_reply && attached()) {
-        memcpy(buf, reply, n < REPORT ? n : REPORT);
-        has_reply = 0;
-        ok = 1;
+        *read = take_reply(buf, len, ov);
+        pthread_mutex_unlock(&lock);
+        return 1;
+    }
+    if (ov && h == DEVICE_HANDLE && attached()) {
+        ov->internal = STATUS_PENDING;
+        pending = ov;
+        pending_buf = buf;
+        pending_len = len;
+        pthread_mutex_unlock(&lock);
+        return fail(997); /* ERROR_IO_PENDING */
     }
     pthread_mutex_unlock(&lock);
-    *read = ok ? (n < REPORT ? n : REPORT) : 0;
-    if (!ok) last_error = 1167;
-    return ok;
+    return fail(1167);
 }
 
-int CloseHandle(void *h) { return 1; }
+void *CreateEvent(void *security, int manual, int initial, const char *name)
+{
+    EVENT *e = calloc(1, sizeof *e);
+    e->signaled = initial;
+    return e;
+}
+
+int WaitForSingleObject(EVENT *e, int ms)
+{
+    for (int t = 0; !e->signaled; t += 10) {
+        if (t >= ms) return 0x102; /* WAIT_TIMEOUT */
+        usleep(10000);
+    }
+    return 0;
+}
+
+int CancelIo(void *h)
+{
+    pthread_mutex_lock(&lock);
+    if (pending) {
+        pending->internal = STATUS_CANCELLED;
+        pending->event->signaled = 1;
+        pending = NULL;
+    }
+    pthread_mutex_unlock(&lock);
+    return 1;
+}
+
+int GetOverlappedResult(void *h, OVERLAPPED *ov, int *n, int wait)
+{
+    while (wait && ov->internal == STATUS_PENDING) usleep(10000);
+    *n = ov->internal == 0 ? (int)ov->internal_high : 0;
+    if (ov->internal == STATUS_PENDING) return fail(996); /* ERROR_IO_INCOMPLETE */
+    return ov->internal == 0 ? 1 : fail(995); /* ERROR_OPERATION_ABORTED */
+}
+
+int CloseHandle(void *h)
+{
+    if (h != DEVICE_HANDLE && h != INFO_SET && h != INVALID_HANDLE) free(h); /* an event */
+    return 1;
+}
 
 int GetLastError(void) { return last_error; }
