@@ -1277,6 +1277,7 @@ namespace DT_171H
         {
             try
             {
+                Thread.Sleep(1000);//a real-time request stopped just now is acknowledged before the flags start again
                 sendBluetoothSelectInfoAndDownloadByteFlag = -1;
                 sendBluetoothRealTimeByteFlag = -1;
                 ClassBluetooth4 Class1 = new ClassBluetooth4();

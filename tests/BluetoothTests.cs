@@ -130,11 +130,17 @@ namespace DT_171H.Tests
             return conn;
         }
 
-        /// <summary>Download over Bluetooth, the test playing the logger with <paramref name="records"/> samples.</summary>
-        void Download(int records)
+        /// <summary>Download over Bluetooth, the test playing the logger with <paramref name="records"/> samples;
+        /// <paramref name="realTimeAcks"/>: the acknowledgements of a real-time request come once the download has begun.</summary>
+        void Download(int records, bool realTimeAcks = false)
         {
             Ui.OnDialog<downProcessForm>(d =>
             {
+                if (realTimeAcks)
+                {
+                    Reply(c.re_con_bluetooth_send_1);
+                    Reply(c.re_con_bluetooth_send_2);
+                }
                 Assert.Equal(c.sendSelectInfoBytes, Ack(28));
                 Assert.Equal(c.sendRealTimeBytes2, Ack(19));
                 Notify(Info(records));
@@ -242,8 +248,13 @@ namespace DT_171H.Tests
             Ui.Click(f, "toolStripButton_download");
             Assert.True(Ui.Get<ToolStripButton>(f, "toolStripButton_Connect").Checked);
             Ui.Answer = "Yes";
-            Download(19); // the last data packet comes in two notifications
+            Download(15);
             Assert.False(Ui.Get<ToolStripButton>(f, "toolStripButton_Connect").Checked);
+            Assert.Equal(15, Ui.Table(f, 1).Rows.Count);
+
+            Ui.Click(f, "toolStripButton_Connect");
+            Expect(28); // a reading asked for, and Download clicked before the logger acknowledges
+            Download(19, true); // the last data packet comes in two notifications
             Assert.Equal(19, Ui.Table(f, 1).Rows.Count);
             Ui.Pump(1500);
             Assert.Equal(0, dongle.BytesToRead); // real-time asks for nothing more
