@@ -176,16 +176,20 @@ static int fail(int code)
     return 0;
 }
 
+/* an overlapped operation ends: its status, its byte count, its event set */
+static void finish(OVERLAPPED *ov, uintptr_t status, int n)
+{
+    ov->internal = status;
+    ov->internal_high = n;
+    ov->event->signaled = 1;
+}
+
 /* the report goes to buf; ov (if any) completes with it */
 static int take_reply(unsigned char *buf, int n, OVERLAPPED *ov)
 {
     memcpy(buf, reply, n);
     has_reply = 0;
-    if (ov) {
-        ov->internal = 0;
-        ov->internal_high = n;
-        ov->event->signaled = 1;
-    }
+    if (ov) finish(ov, 0, n);
     return n;
 }
 
@@ -252,11 +256,7 @@ int WriteFile(void *h, const unsigned char *buf, int n, int *written, OVERLAPPED
             take_reply(pending_buf, pending_len, pending);
             pending = NULL;
         }
-        if (ov) {
-            ov->internal = 0;
-            ov->internal_high = n;
-            ov->event->signaled = 1;
-        }
+        if (ov) finish(ov, 0, n);
         ok = 1;
     }
     pthread_mutex_unlock(&lock);
@@ -312,8 +312,7 @@ int CancelIo(void *h)
 {
     pthread_mutex_lock(&lock);
     if (pending) {
-        pending->internal = STATUS_CANCELLED;
-        pending->event->signaled = 1;
+        finish(pending, STATUS_CANCELLED, 0);
         pending = NULL;
     }
     pthread_mutex_unlock(&lock);
