@@ -507,7 +507,7 @@ namespace DT_171H
             {
                 //获取数据头 确定温度方式
                 string type = value[0];
-                if (isfirstOpen && type != "ssd" && type != "hsd")
+                if (isfirstOpen)
                 {
                     //显示华氏度（"hsd"）一个字符串；
                     if (type == "hsd")
@@ -535,7 +535,10 @@ namespace DT_171H
                 {
 
                 }
-                dataList_download.Add(value);
+                if (!isfirstOpen || (type != "ssd" && type != "hsd"))//a file's own mark is in the list already
+                {
+                    dataList_download.Add(value);
+                }
             }
      
 
