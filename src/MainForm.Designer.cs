@@ -38,7 +38,7 @@ namespace DT_171H
         int realTimes = 0;
         int realMaxValue = 0;
         int PacketNumber = 0;
-        public string deveceName = "";
+        public string deviceName = "";
         object lockRect = new Object();
         DateTime start_time = DateTime.Now;
         double interval = 0;
@@ -59,7 +59,7 @@ namespace DT_171H
         List<byte> reListBluetoothBytes = new List<byte>();
         List<byte> reListBluetoothBytes_1 = new List<byte>();
         Object lockBluedata = new Object();
-        bool isLastPake = false;
+        bool isLastPacket = false;
         /// <summary>
         /// 设计器支持所需的方法 - 不要
         /// 使用代码编辑器修改此方法的内容。
@@ -520,7 +520,7 @@ namespace DT_171H
 
 
 
-        void threadSendAbdRevData()
+        void threadSendAndRevData()
         {
             Thread.Sleep(100);
             int flag = 0;
@@ -605,7 +605,7 @@ namespace DT_171H
             {
                 PacketNumber = i + 1;
                 isDownloadEnd = false;
-                rbyte = dt171protocal.aaaa(i + 1);
+                rbyte = dt171protocal.getReadPkgCommand(i + 1);
                 HIDDeviceManager.send(hiddev.MyHandle, rbyte);
                 byte[] rrbyte = new byte[64];
                 bool status = HIDDeviceManager.Read(hiddev.MyHandle, ref rrbyte);
@@ -635,8 +635,8 @@ namespace DT_171H
             int dataLength = Math.Min(rbyte[1] - 1 - 3, 60);
             for (int i = 0; i < dataLength; i += 4)
             {
-                float temp = dt171protocal.getLowHightBitData(trbyte[i], trbyte[i + 1]);
-                float hum = dt171protocal.getLowHightBitData(trbyte[i + 2], trbyte[i + 3]);
+                float temp = dt171protocal.getLowHighBitData(trbyte[i], trbyte[i + 1]);
+                float hum = dt171protocal.getLowHighBitData(trbyte[i + 2], trbyte[i + 3]);
                 short tempshort = (short)temp;
                 short humshort = (short)hum;
                 float[] temphum;
@@ -766,9 +766,9 @@ namespace DT_171H
                 {
                     if (rbyte[6] == 0x31 && rbyte[7] == 0x37 && rbyte[8] == 0x31 && rbyte[9] == 0x43 || rbyte[6] == 0x31 && rbyte[7] == 0x37 && rbyte[8] == 0x31 && rbyte[9] == 0x46)
                     {
-                        deveceName = getDeviceName();
-                        realForm.deviceName = deveceName;
-                        this.toolStripLabel_status.Text = "Connect Success:" + deveceName;
+                        deviceName = getDeviceName();
+                        realForm.deviceName = deviceName;
+                        this.toolStripLabel_status.Text = "Connect Success:" + deviceName;
 
                         if (rbyte[9] == 0x43)
                         {
@@ -781,9 +781,9 @@ namespace DT_171H
                     }
                     else if (rbyte[6] == 0x31 && rbyte[7] == 0x39 && rbyte[8] == 0x31 && rbyte[9] == 0x41)
                     {
-                        deveceName = getDeviceName();
-                        realForm.deviceName = deveceName;
-                        this.toolStripLabel_status.Text = "Connect Success:" + deveceName;
+                        deviceName = getDeviceName();
+                        realForm.deviceName = deviceName;
+                        this.toolStripLabel_status.Text = "Connect Success:" + deviceName;
                         deviceType = "191A";
                     }
                     else
@@ -963,7 +963,7 @@ namespace DT_171H
                     this.toolStripButton_Connect.Checked = true;
                     realTimes = Properties.Settings.Default.realtime_Samplerate;
                     realMaxValue = Properties.Settings.Default.realtime_Max;
-                    realForm.isfirstRecode = true;
+                    realForm.isfirstRecord = true;
                     realForm.autoSaveName =
                         "Sample_Rate_" + realTimes + "_" + DateTime.Now.ToString("yyyyMMddHHmmss");
                     try
@@ -998,7 +998,7 @@ namespace DT_171H
                     }
                     AbortDeviceThread();
                     bluetoothIsWhile = false;
-                    Thread_sendAndRev = new Thread(threadSendAbdRevData);
+                    Thread_sendAndRev = new Thread(threadSendAndRevData);
                     Thread_sendAndRev.IsBackground = true;
                     Thread_sendAndRev.Start();
                     realForm.ItemSortIndex = 0;
@@ -1199,11 +1199,11 @@ namespace DT_171H
         public void whileSendBluetoothSetting(object sendbyte)
         {
             byte[] sendByte = (byte[])sendbyte;
-            ClassBluetooth4 Class1 = new ClassBluetooth4();
+            ClassBluetooth4 bluetoothCommands = new ClassBluetooth4();
             reListBluetoothBytes.Clear();
             sendBluetoothSettingByteFlag = -1;
-            Array.Copy(sendByte, 0, Class1.sendSettingBytes, 8, 20);//复制配置参数
-            Array.Copy(sendByte, 20, Class1.sendRealTimeBytes2, 8, 11);//复制实时参数
+            Array.Copy(sendByte, 0, bluetoothCommands.sendSettingBytes, 8, 20);//复制配置参数
+            Array.Copy(sendByte, 20, bluetoothCommands.sendRealTimeBytes2, 8, 11);//复制实时参数
             bluetoothIsWhile = true;
             while (true)
             {
@@ -1217,12 +1217,12 @@ namespace DT_171H
                     Thread.Sleep(1000);
                     if (sendBluetoothSettingByteFlag == -1)
                     {
-                        BluetoothSendBytes(Class1.sendSettingBytes);
+                        BluetoothSendBytes(bluetoothCommands.sendSettingBytes);
                     }
 
                     if (sendBluetoothSettingByteFlag == 1)
                     {
-                        BluetoothSendBytes(Class1.sendRealTimeBytes2);
+                        BluetoothSendBytes(bluetoothCommands.sendRealTimeBytes2);
                         Thread.Sleep(3000);
                         bluetoothIsWhile = false;
                         return;
@@ -1238,7 +1238,7 @@ namespace DT_171H
         /// </summary>
         void whileSendBluetoothBytes()
         {
-            ClassBluetooth4 Class1 = new ClassBluetooth4();
+            ClassBluetooth4 bluetoothCommands = new ClassBluetooth4();
             reListBluetoothBytes.Clear();
             sendBluetoothRealTimeByteFlag = -1;
             sendBluetoothSelectInfoAndDownloadByteFlag = -1;
@@ -1256,12 +1256,12 @@ namespace DT_171H
                     realForm.isFileSave = false;
                     if (sendBluetoothRealTimeByteFlag == -1)
                     {
-                        BluetoothSendBytes(Class1.sendRealTimeBytes1);
+                        BluetoothSendBytes(bluetoothCommands.sendRealTimeBytes1);
                     }
 
                     if (sendBluetoothRealTimeByteFlag == 1)
                     {
-                        BluetoothSendBytes(Class1.sendRealTimeBytes2);
+                        BluetoothSendBytes(bluetoothCommands.sendRealTimeBytes2);
                     }
                 }
                 catch (Exception)
@@ -1280,7 +1280,7 @@ namespace DT_171H
                 Thread.Sleep(1000);//a real-time request stopped just now is acknowledged before the flags start again
                 sendBluetoothSelectInfoAndDownloadByteFlag = -1;
                 sendBluetoothRealTimeByteFlag = -1;
-                ClassBluetooth4 Class1 = new ClassBluetooth4();
+                ClassBluetooth4 bluetoothCommands = new ClassBluetooth4();
 
                 reListBluetoothBytes.Clear();
                 while (true)
@@ -1293,22 +1293,22 @@ namespace DT_171H
                     Thread.Sleep(200);
                     if (sendBluetoothSelectInfoAndDownloadByteFlag == -1)
                     {
-                        BluetoothSendBytes(Class1.sendSelectInfoBytes);
+                        BluetoothSendBytes(bluetoothCommands.sendSelectInfoBytes);
                     }
                     Thread.Sleep(200);
                     if (sendBluetoothSelectInfoAndDownloadByteFlag == 1)
                     {
-                        BluetoothSendBytes(Class1.sendRealTimeBytes2);
+                        BluetoothSendBytes(bluetoothCommands.sendRealTimeBytes2);
                     }
                     Thread.Sleep(200);
                     if (sendBluetoothSelectInfoAndDownloadByteFlag == 3)
                     {
-                        BluetoothSendBytes(Class1.sendDownloadBytes);
+                        BluetoothSendBytes(bluetoothCommands.sendDownloadBytes);
                     }
                     Thread.Sleep(200);
                     if (sendBluetoothSelectInfoAndDownloadByteFlag == 5)
                     {
-                        BluetoothSendBytes(Class1.sendRealTimeBytes2);
+                        BluetoothSendBytes(bluetoothCommands.sendRealTimeBytes2);
                         break;
                     }
                     if (sendBluetoothSelectInfoAndDownloadByteFlag == -2)
@@ -1329,7 +1329,7 @@ namespace DT_171H
         {
             try
             {
-                ClassBluetooth4 Class1 = new ClassBluetooth4();
+                ClassBluetooth4 bluetoothCommands = new ClassBluetooth4();
                 bool flag_break = false;
                 timeoutSec = 0;
                 bluetoothDeviceStatus = BLUETOOTH_CONNECT_STATUS.PROCESS_GAP_DeviceInit;
@@ -1395,30 +1395,30 @@ namespace DT_171H
                     {
                         case BLUETOOTH_CONNECT_STATUS.PROCESS_GAP_DeviceInit:
                             {
-                                String[] sss = Class1._1shex_string.Split(" ".ToCharArray());
+                                String[] sss = bluetoothCommands._1shex_string.Split(" ".ToCharArray());
                                 Byte[] bbb = dt171protocal.stringArrayTobyteArray(sss);
                                 sport.Write(bbb, 0, bbb.Length);
                                 processFlag++;
                             }
                             break;
                         case BLUETOOTH_CONNECT_STATUS.PROCESS_GAP_GetParam1:
-                            sport.Write(Class1._2shex_byte, 0, Class1._2shex_byte.Length);
+                            sport.Write(bluetoothCommands._2shex_byte, 0, bluetoothCommands._2shex_byte.Length);
                             processFlag++;
                             break;
                         case BLUETOOTH_CONNECT_STATUS.PROCESS_GAP_GetParam2:
-                            sport.Write(Class1._3shex_byte, 0, Class1._3shex_byte.Length);
+                            sport.Write(bluetoothCommands._3shex_byte, 0, bluetoothCommands._3shex_byte.Length);
                             processFlag++;
                             break;
                         case BLUETOOTH_CONNECT_STATUS.PROCESS_GAP_GetParam3:
-                            sport.Write(Class1._4shex_byte, 0, Class1._4shex_byte.Length);
+                            sport.Write(bluetoothCommands._4shex_byte, 0, bluetoothCommands._4shex_byte.Length);
                             processFlag++;
                             break;
                         case BLUETOOTH_CONNECT_STATUS.PROCESS_GAP_GetParam4:
-                            sport.Write(Class1._5shex_byte, 0, Class1._5shex_byte.Length);
+                            sport.Write(bluetoothCommands._5shex_byte, 0, bluetoothCommands._5shex_byte.Length);
                             processFlag++;
                             break;
                         case BLUETOOTH_CONNECT_STATUS.PROCESS_GAP_DeviceDiscoveryRequest:
-                            sport.Write(Class1._sanf1hex_byte, 0, Class1._sanf1hex_byte.Length);
+                            sport.Write(bluetoothCommands._sanf1hex_byte, 0, bluetoothCommands._sanf1hex_byte.Length);
                             processFlag++;
                             break;
                         case BLUETOOTH_CONNECT_STATUS.PROCESS_Succeed:
@@ -1460,9 +1460,9 @@ namespace DT_171H
                 bluetoothDeviceStatus = BLUETOOTH_CONNECT_STATUS.PROCESS_GAP_EstablishLinkRequest;
                 processFlag = -2;
                 selectBlueIndex = index;
-                ClassBluetooth4 Class1 = new ClassBluetooth4();
+                ClassBluetooth4 bluetoothCommands = new ClassBluetooth4();
                 Byte[] send = new Byte[13];
-                Array.Copy(Class1._con_bluetooth_byte, send, 7);
+                Array.Copy(bluetoothCommands._con_bluetooth_byte, send, 7);
                 Array.Copy(blueAddrList[index], 0, send, 7, 6);
                 sport.Write(send, 0, send.Length);
             }
@@ -1470,14 +1470,14 @@ namespace DT_171H
             {
             }
         }
-        public void enableHeadleBluetooth()
+        public void enableBluetoothNotification()
         {
             try
             {
                 bluetoothDeviceStatus = BLUETOOTH_CONNECT_STATUS.PROCESS_GATT_WriteCharValue;
                 processFlag = -2;
-                ClassBluetooth4 Class1 = new ClassBluetooth4();
-                Byte[] send = Class1._con_bluetooth_send_byte;
+                ClassBluetooth4 bluetoothCommands = new ClassBluetooth4();
+                Byte[] send = bluetoothCommands._con_bluetooth_send_byte;
                 sport.Write(send, 0, send.Length);
             }
             catch (Exception)
@@ -1500,30 +1500,30 @@ namespace DT_171H
 
         void RevBluetoothData(byte[] b)
         {
-            ClassBluetooth4 Class1 = new ClassBluetooth4();
+            ClassBluetooth4 bluetoothCommands = new ClassBluetooth4();
             if (bluetoothDeviceStatus == BLUETOOTH_CONNECT_STATUS.PROCESS_GAP_DeviceInit)
             {
-                if (b.Length == Class1.re_1hex_byte.Length)
+                if (b.Length == bluetoothCommands.re_1hex_byte.Length)
                 {
-                    if (AppString.showHex(b).ToLower().Equals(AppString.showHex(Class1.re_1hex_byte).ToLower()))
+                    if (AppString.showHex(b).ToLower().Equals(AppString.showHex(bluetoothCommands.re_1hex_byte).ToLower()))
                     {
                         processFlag++;
                         bluetoothRevStatus = BLUETOOTH_REV_STATUS.REV_DeviceInit1;
                     }
                 }
-                else if (b.Length == Class1.re_1hex_byte.Length + Class1.re_2hex_byte.Length)
+                else if (b.Length == bluetoothCommands.re_1hex_byte.Length + bluetoothCommands.re_2hex_byte.Length)
                 {
-                    byte[] temp1 = new byte[Class1.re_1hex_byte.Length];
-                    byte[] temp2 = new byte[Class1.re_2hex_byte.Length];
-                    Array.Copy(b, temp1, Class1.re_1hex_byte.Length);
-                    Array.Copy(b, Class1.re_1hex_byte.Length, temp2, 0, Class1.re_2hex_byte.Length);
+                    byte[] temp1 = new byte[bluetoothCommands.re_1hex_byte.Length];
+                    byte[] temp2 = new byte[bluetoothCommands.re_2hex_byte.Length];
+                    Array.Copy(b, temp1, bluetoothCommands.re_1hex_byte.Length);
+                    Array.Copy(b, bluetoothCommands.re_1hex_byte.Length, temp2, 0, bluetoothCommands.re_2hex_byte.Length);
 
-                    if (AppString.showHex(temp1).ToLower().Equals(AppString.showHex(Class1.re_1hex_byte).ToLower()))
+                    if (AppString.showHex(temp1).ToLower().Equals(AppString.showHex(bluetoothCommands.re_1hex_byte).ToLower()))
                     {
                         processFlag++;
                         bluetoothRevStatus = BLUETOOTH_REV_STATUS.REV_DeviceInit1;
                     }
-                    if (temp2.ToString().ToLower().Equals(Class1.re_2hex_byte.ToString().ToLower()))
+                    if (temp2.ToString().ToLower().Equals(bluetoothCommands.re_2hex_byte.ToString().ToLower()))
                     {
                         processFlag++;
                         bluetoothRevStatus = BLUETOOTH_REV_STATUS.REV_DeviceInit2;
@@ -1536,17 +1536,17 @@ namespace DT_171H
                     {
                         byte[] ss = reListBluetoothBytes_1.ToArray();
 
-                        byte[] temp1 = new byte[Class1.re_1hex_byte.Length];
-                        byte[] temp2 = new byte[Class1.re_2hex_byte.Length];
-                        Array.Copy(ss, temp1, Class1.re_1hex_byte.Length);
-                        Array.Copy(ss, Class1.re_1hex_byte.Length, temp2, 0, Class1.re_2hex_byte.Length);
+                        byte[] temp1 = new byte[bluetoothCommands.re_1hex_byte.Length];
+                        byte[] temp2 = new byte[bluetoothCommands.re_2hex_byte.Length];
+                        Array.Copy(ss, temp1, bluetoothCommands.re_1hex_byte.Length);
+                        Array.Copy(ss, bluetoothCommands.re_1hex_byte.Length, temp2, 0, bluetoothCommands.re_2hex_byte.Length);
 
-                        if (AppString.showHex(temp1).ToLower().Equals(AppString.showHex(Class1.re_1hex_byte).ToLower()))
+                        if (AppString.showHex(temp1).ToLower().Equals(AppString.showHex(bluetoothCommands.re_1hex_byte).ToLower()))
                         {
                             processFlag++;
                             bluetoothRevStatus = BLUETOOTH_REV_STATUS.REV_DeviceInit1;
                         }
-                        if (temp2.ToString().ToLower().Equals(Class1.re_2hex_byte.ToString().ToLower()))
+                        if (temp2.ToString().ToLower().Equals(bluetoothCommands.re_2hex_byte.ToString().ToLower()))
                         {
                             processFlag++;
                             bluetoothRevStatus = BLUETOOTH_REV_STATUS.REV_DeviceInit2;
@@ -1554,7 +1554,7 @@ namespace DT_171H
                         reListBluetoothBytes_1.Clear();
                     }
                     if (AppString.showHex(b).ToLower()
-                        == AppString.showHex(Class1.re_2hex_byte).ToLower())
+                        == AppString.showHex(bluetoothCommands.re_2hex_byte).ToLower())
                     {
                         bluetoothRevStatus = BLUETOOTH_REV_STATUS.REV_DeviceInit2;
                     }
@@ -1565,7 +1565,7 @@ namespace DT_171H
             if (bluetoothDeviceStatus == BLUETOOTH_CONNECT_STATUS.PROCESS_GAP_GetParam1)
             {
                 if (AppString.showHex(b).ToLower()
-                    == AppString.showHex(Class1.re_3_4hex_byte).ToLower())
+                    == AppString.showHex(bluetoothCommands.re_3_4hex_byte).ToLower())
                 {
                     bluetoothRevStatus = BLUETOOTH_REV_STATUS.REV_GetParam1;
                 }
@@ -1573,7 +1573,7 @@ namespace DT_171H
             else if (bluetoothDeviceStatus == BLUETOOTH_CONNECT_STATUS.PROCESS_GAP_GetParam2)
             {
                 if (AppString.showHex(b).ToLower()
-                    == AppString.showHex(Class1.re_3_4hex_byte).ToLower())
+                    == AppString.showHex(bluetoothCommands.re_3_4hex_byte).ToLower())
                 {
                     bluetoothRevStatus = BLUETOOTH_REV_STATUS.REV_GetParam2;
                 }
@@ -1581,7 +1581,7 @@ namespace DT_171H
             else if (bluetoothDeviceStatus == BLUETOOTH_CONNECT_STATUS.PROCESS_GAP_GetParam3)
             {
                 if ((AppString.showHex(b)).ToLower()
-                    == AppString.showHex(Class1.re_5hex_byte).ToLower())
+                    == AppString.showHex(bluetoothCommands.re_5hex_byte).ToLower())
                 {
                     bluetoothRevStatus = BLUETOOTH_REV_STATUS.REV_GetParam3;
                 }
@@ -1589,7 +1589,7 @@ namespace DT_171H
             else if (bluetoothDeviceStatus == BLUETOOTH_CONNECT_STATUS.PROCESS_GAP_GetParam4)
             {
                 if (AppString.showHex(b).ToLower()
-                    == AppString.showHex(Class1.re_6hex_byte).ToLower())
+                    == AppString.showHex(bluetoothCommands.re_6hex_byte).ToLower())
                 {
                     bluetoothRevStatus = BLUETOOTH_REV_STATUS.REV_GetParam4;
                 }
@@ -1644,23 +1644,23 @@ namespace DT_171H
             else
                 if (bluetoothDeviceStatus == BLUETOOTH_CONNECT_STATUS.PROCESS_GAP_EstablishLinkRequest)
             {
-                if (AppString.showHex(b).Trim() == Class1.re_establish1string)
+                if (AppString.showHex(b).Trim() == bluetoothCommands.re_establish1string)
                 {
                     bluetoothRevStatus = BLUETOOTH_REV_STATUS.REV_HCI_ExtentionCommandStatus;
                 }
                 if (AppString.showHex(b).Trim()
-                    == Class1.re_establish2_1string + " "
+                    == bluetoothCommands.re_establish2_1string + " "
                     + AppString.showHex(blueAddrList[selectBlueIndex]).Trim() + " "
-                    + Class1.re_establish2_3string)
+                    + bluetoothCommands.re_establish2_3string)
                 {
                     bluetoothRevStatus = BLUETOOTH_REV_STATUS.REV_GAP_EstablishLink;
                 }
-                if (AppString.showHex(b).Trim() == Class1.re_establish3string)
+                if (AppString.showHex(b).Trim() == bluetoothCommands.re_establish3string)
                 {
                     bluetoothRevStatus = BLUETOOTH_REV_STATUS.REV_GAP_LinkParamUpdate;
-                    enableHeadleBluetooth();//启动通信                      
+                    enableBluetoothNotification();//启动通信                      
                 }
-                if (AppString.showHex(b).Trim() == Class1.re_establish1string_fail)
+                if (AppString.showHex(b).Trim() == bluetoothCommands.re_establish1string_fail)
                 {
                     bluetoothRevStatus = BLUETOOTH_REV_STATUS.REV_GAP_EstablishFailed;
                     processFlag = 2;
@@ -1672,12 +1672,12 @@ namespace DT_171H
                 if (bluetoothDeviceStatus == BLUETOOTH_CONNECT_STATUS.PROCESS_GATT_WriteCharValue)
             {
                 if (AppString.showHex(b).Trim() ==
-                    Class1.re_con_bluetooth_send_1)
+                    bluetoothCommands.re_con_bluetooth_send_1)
                 {
                     bluetoothRevStatus = BLUETOOTH_REV_STATUS.REV_GATT_WriteCharValue;
                 }
                 if (AppString.showHex(b).Trim() ==
-                    Class1.re_con_bluetooth_send_2)
+                    bluetoothCommands.re_con_bluetooth_send_2)
                 {
                     fcomConn.IsConnected = true;
                     this.toolStripLabel_status.Text = "Bluetooth Connected";
@@ -1696,8 +1696,8 @@ namespace DT_171H
             {
                 if (Connect_Mode == CONNECTTYPE.CON_BLUETOOTH && bluetoothIsWhile)
                 {
-                    if (AppString.showHex(b).Trim() == Class1.re_con_bluetooth_send_1
-                        || AppString.showHex(b).Trim() == Class1.re_con_bluetooth_send_2)
+                    if (AppString.showHex(b).Trim() == bluetoothCommands.re_con_bluetooth_send_1
+                        || AppString.showHex(b).Trim() == bluetoothCommands.re_con_bluetooth_send_2)
                     {
                         if (active_this_status == ACTIVE_STATUS.ACTIVE_SETTING)
                         {
@@ -1715,7 +1715,7 @@ namespace DT_171H
                     {
                         if (sendBluetoothSettingByteFlag == 3)
                         {
-                            bool passed = AppString.showHex(b).Trim() == Class1.re_con_bluetooth_send_2;
+                            bool passed = AppString.showHex(b).Trim() == bluetoothCommands.re_con_bluetooth_send_2;
                             this.BeginInvoke((MethodInvoker)delegate
                             {
                                 foreach (Form owned in this.OwnedForms)
@@ -1738,7 +1738,7 @@ namespace DT_171H
                                 byte[] rbyte = new byte[9];
                                 Array.Copy(b, temp, 11);
                                 Array.Copy(b, 11, rbyte, 0, 9);
-                                if (AppString.showHex(temp).Trim() == Class1.re_realtime_string)
+                                if (AppString.showHex(temp).Trim() == bluetoothCommands.re_realtime_string)
                                 {
                                     if (realForm.InvokeRequired)
                                     {
@@ -1836,7 +1836,7 @@ namespace DT_171H
                                     }
                                     pkgNum++;//the end frame is handed to addrByte too
                                     PacketNumber = 0;
-                                    isLastPake = false;
+                                    isLastPacket = false;
                                     interval = dt171protocal.getSamplesInterval(ss);
                                     start_time = dt171protocal.getSamplesDateTime(ss);
                                     reListBluetoothBytes.Clear();
@@ -1931,7 +1931,7 @@ namespace DT_171H
                           byte[] ss = reListBluetoothBytes.ToArray();
                           byte[] resb = new byte[64];
                           int count2 = reListBluetoothBytes.Count;
-                          if (isLastPake && reListBluetoothBytes.Count >= 5
+                          if (isLastPacket && reListBluetoothBytes.Count >= 5
                               && reListBluetoothBytes[0] == (byte)0x3f
                               && reListBluetoothBytes[1] == (byte)0x03
                               && reListBluetoothBytes[2] == (byte)0x00
@@ -1946,19 +1946,19 @@ namespace DT_171H
                               PacketNumber++;
                               addrThread.Start(rrbyte);
                               addrThread.Join();
-                              isLastPake = false;
+                              isLastPacket = false;
                               reListBluetoothBytes.Clear();
                               break;
                           }
                           else
                           {
-                              if (!isLastPake && count2 > 2 && reListBluetoothBytes[1] != (byte)0x3e)
+                              if (!isLastPacket && count2 > 2 && reListBluetoothBytes[1] != (byte)0x3e)
                               {
                                   if (count2 >= reListBluetoothBytes[1] + 2)
                                   {
                                       Array.Copy(ss, resb, (reListBluetoothBytes[1]) + 2);
                                       reListBluetoothBytes.RemoveRange(0, reListBluetoothBytes[1] + 2);
-                                      isLastPake = true;
+                                      isLastPacket = true;
                                   }
                                   else
                                   {
@@ -2059,7 +2059,7 @@ namespace DT_171H
                             if (rbyte[6] == 0x31 && rbyte[7] == 0x37 && rbyte[8] == 0x31 && rbyte[9] == 0x43 || rbyte[6] == 0x31 && rbyte[7] == 0x37 && rbyte[8] == 0x31 && rbyte[9] == 0x46)
                             {
                                 devicesName = "Connect Success：" + getDeviceName();
-                                deveceName = getDeviceName();
+                                deviceName = getDeviceName();
                                 this.toolStripLabel_status.Text = devicesName;
                                 if (rbyte[9] == 0x43)
                                 {
@@ -2073,7 +2073,7 @@ namespace DT_171H
                             else if (rbyte[6] == 0x31 && rbyte[7] == 0x39 && rbyte[8] == 0x31 && rbyte[9] == 0x41)
                             {
                                 devicesName = "Connect Success：" + getDeviceName();
-                                deveceName = getDeviceName();
+                                deviceName = getDeviceName();
                                 this.toolStripLabel_status.Text = devicesName;
                                 deviceType = "191A";
                             }
@@ -2119,16 +2119,15 @@ namespace DT_171H
             HIDDeviceManager.send(hiddev.MyHandle, nexttestbyte_name_1);
             byte[] nrbyte_name_1 = new byte[64];
             HIDDeviceManager.Read(hiddev.MyHandle, ref nrbyte_name_1);
-            Encoding utf8;
-            utf8 = Encoding.GetEncoding(1252);
-            byte[] temnname = new byte[16];
+            Encoding encoding = Encoding.GetEncoding(1252);
+            byte[] nameBytes = new byte[16];
             for (int i = 0; i < 16; i++)
             {
-                temnname[i] = nrbyte_name_1[i + 10];
+                nameBytes[i] = nrbyte_name_1[i + 10];
             }
-            string utf8Str = (utf8.GetString(temnname));
+            string nameString = encoding.GetString(nameBytes);
             String s = "\0";
-            deviceName = utf8Str.Replace(s, "");
+            deviceName = nameString.Replace(s, "");
             return deviceName;
         }
 

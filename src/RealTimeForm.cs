@@ -90,9 +90,9 @@ namespace DT_171H
                 
                 using (FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.Read))
                 {
-                    BinaryFormatter binaryFomatter = new BinaryFormatter();
-                    binaryFomatter.Binder = new ClassSerializeBinder();
-                    ClassSerialize deSerializeData = binaryFomatter.Deserialize(fileStream) as ClassSerialize;
+                    BinaryFormatter binaryFormatter = new BinaryFormatter();
+                    binaryFormatter.Binder = new ClassSerializeBinder();
+                    ClassSerialize deSerializeData = binaryFormatter.Deserialize(fileStream) as ClassSerialize;
                     fileStream.Close();
 
                     //获取文件信息
@@ -125,9 +125,9 @@ namespace DT_171H
                 isfirstOpen = true;
                 using (FileStream fileStream = new FileStream(meterFile, FileMode.Open, FileAccess.Read))
                 {
-                    BinaryFormatter binaryFomatter = new BinaryFormatter();
-                    binaryFomatter.Binder = new ClassSerializeBinder();
-                    ClassSerialize deSerializeData = binaryFomatter.Deserialize(fileStream) as ClassSerialize;
+                    BinaryFormatter binaryFormatter = new BinaryFormatter();
+                    binaryFormatter.Binder = new ClassSerializeBinder();
+                    ClassSerialize deSerializeData = binaryFormatter.Deserialize(fileStream) as ClassSerialize;
                     fileStream.Close();
 
                     //获取文件信息
@@ -368,7 +368,7 @@ namespace DT_171H
       
         public string autoSaveName = "Sample_Rate";
         private System.ComponentModel.IContainer components = null;
-        public bool isfirstRecode = true;
+        public bool isfirstRecord = true;
         public int maxNum = Properties.Settings.Default.realtime_Max;//最大显示记录个数
         public bool isfirstDownload = false;
         public bool isDownload = false;
@@ -451,7 +451,7 @@ namespace DT_171H
         /// <summary>
         /// 参数设置参数变化后重绘曲线状态
         /// </summary>
-        public void ReUpdateGraphe()
+        public void ReUpdateGraph()
         {
             try
             {
@@ -645,9 +645,9 @@ namespace DT_171H
 
 
 
-                if (isfirstRecode)
+                if (isfirstRecord)
                 {
-                    isfirstRecode = false;
+                    isfirstRecord = false;
                     graph1(userControl_Chart1, float.Parse(str_temp), float.Parse(str_humi), (new XDate(DateTime.Now.AddSeconds(-1))));
 
                     //显示华氏度（"hsd"）一个字符串；
@@ -1105,7 +1105,7 @@ namespace DT_171H
                 userControl_Chart1.zedGraphControl_chart.Refresh();
             humList1.Clear();
             tempList1.Clear();
-            isfirstRecode = true;
+            isfirstRecord = true;
             dataList_realtime.Clear();
             recordNum = 0;
         }
@@ -1132,7 +1132,7 @@ namespace DT_171H
                     humList1.Clear();
                     tempList1.Clear();
                     recordNum = 0;
-                    isfirstRecode = true;
+                    isfirstRecord = true;
                     dataList_realtime.Clear();
                 }
                 catch { }

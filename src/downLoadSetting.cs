@@ -113,13 +113,13 @@ namespace DT_171H
             this.numericUpDown_hum_low.Value = Properties.Settings.Default.hum_low_alarm;
             this.numericUpDown_hum_high.Value = Properties.Settings.Default.hum_high_alarm;
             this.getotherRadioButton();
-            if (fmain.deveceName == "")
+            if (fmain.deviceName == "")
             {
                 this.tab3TextName.Text = "T+RH";
             }
             else
             {
-                this.tab3TextName.Text = fmain.deveceName;
+                this.tab3TextName.Text = fmain.deviceName;
             }
         }
 
@@ -303,7 +303,7 @@ namespace DT_171H
             data171.num_second = (byte)dt.Second;
             
 
-            byte[] by171 =  AppString.StructureToByteArray2(data171);
+            byte[] by171 =  AppString.StructureToByteArray(data171);
             byte[] writeSetting = new byte[64];
             size171.CopyTo(writeSetting, 0);
             by171.CopyTo(writeSetting, 2);
@@ -347,14 +347,14 @@ namespace DT_171H
                 else
                     MessageBox.Show(toDis);
                 String name =this.tab3TextName.Text.ToString();
-                Encoding eGBK = Encoding.GetEncoding(1252); 
-                byte[] byteGBK = eGBK.GetBytes(name);
+                Encoding encoding = Encoding.GetEncoding(1252);
+                byte[] nameBytes = encoding.GetBytes(name);
                 byte[] datawriteName = new byte[64];
                 datawriteName[0] = 0x35;
                 datawriteName[1] = 0x12;
-                for (int i = 0; i < byteGBK.Length; i++)
+                for (int i = 0; i < nameBytes.Length; i++)
                 {
-                    datawriteName[i + 10] = byteGBK[i];
+                    datawriteName[i + 10] = nameBytes[i];
                 }
                 HIDDeviceManager.send(fmain.hiddev.MyHandle, datawriteName);
                 byte[] readWriteReturn = new byte[64];
@@ -499,7 +499,7 @@ namespace DT_171H
         private void numericUpDown_temp_low_ValueChanged(object sender, EventArgs e)
         {
             float low = (float)this.numericUpDown_temp_low.Value;
-            float height = (float)this.numericUpDown_temp_high.Value;
+            float high = (float)this.numericUpDown_temp_high.Value;
             int unitIndex = this.comboBox_tempUnit.SelectedIndex;
             if (unitIndex == 1) { 
                 if (low >= 70)
@@ -512,40 +512,40 @@ namespace DT_171H
                 }
                     
             }
-            if (low >= height)
-                this.numericUpDown_temp_low.Value = (decimal)(height - 0.1f);//临界值
+            if (low >= high)
+                this.numericUpDown_temp_low.Value = (decimal)(high - 0.1f);//临界值
         }
 
         private void numericUpDown_temp_high_ValueChanged(object sender, EventArgs e)
         {
             float low = (float)this.numericUpDown_temp_low.Value;
-            float height = (float)this.numericUpDown_temp_high.Value;
+            float high = (float)this.numericUpDown_temp_high.Value;
             int unitIndex = this.comboBox_tempUnit.SelectedIndex;
             if (unitIndex == 1)
             {
-                if (height >= 70)
+                if (high >= 70)
                     this.numericUpDown_temp_high.Value = 70;
             }
                 
-            if (low >= height)
+            if (low >= high)
                 this.numericUpDown_temp_high.Value = (decimal)(low + 0.1f);//临界值
         }
 
         private void numericUpDown_hum_low_ValueChanged(object sender, EventArgs e)
         {
             float low = (float)this.numericUpDown_hum_low.Value;
-            float height = (float)this.numericUpDown_hum_high.Value;
-            if (low >= height)
+            float high = (float)this.numericUpDown_hum_high.Value;
+            if (low >= high)
             {
-                this.numericUpDown_hum_low.Value = (decimal)(height - 0.1f);//临界值
+                this.numericUpDown_hum_low.Value = (decimal)(high - 0.1f);//临界值
             }
         }
 
         private void numericUpDown_hum_high_ValueChanged(object sender, EventArgs e)
         {
             float low = (float)this.numericUpDown_hum_low.Value;
-            float height = (float)this.numericUpDown_hum_high.Value;
-            if (low >= height)
+            float high = (float)this.numericUpDown_hum_high.Value;
+            if (low >= high)
             {
                 this.numericUpDown_hum_high.Value = (decimal)(low + 0.1f);//临界值
             }

@@ -23,8 +23,8 @@ namespace DT_171H.Tests
         [Fact]
         public void ValuesAreSignedLittleEndianHundredths()
         {
-            Assert.Equal(-250, dt171protocal.getLowHightBitData(0x06, 0xFF));
-            Assert.Equal(32767, dt171protocal.getLowHightBitData(0xFF, 0x7F));
+            Assert.Equal(-250, dt171protocal.getLowHighBitData(0x06, 0xFF));
+            Assert.Equal(32767, dt171protocal.getLowHighBitData(0xFF, 0x7F));
             Assert.Equal(-2.5f, dt171protocal.getRealDataTemp(0x06, 0xFF));
         }
 
@@ -42,7 +42,7 @@ namespace DT_171H.Tests
         [Fact]
         public void CommandsAndHexText()
         {
-            Assert.Equal(new byte[] { 3, 0x02, 0x2C, 0x01 }, dt171protocal.aaaa(300));
+            Assert.Equal(new byte[] { 3, 0x02, 0x2C, 0x01 }, dt171protocal.getReadPkgCommand(300));
             Assert.Equal(new byte[] { 0x01, 0xFE, 0x0a }, dt171protocal.stringArrayTobyteArray(new[] { "01", "FE", "0a" }));
             Assert.Equal("3F 0A 00 ", AppString.showHex(new byte[] { 0x3F, 0x0A, 0x00 }));
         }
@@ -70,7 +70,7 @@ namespace DT_171H.Tests
             d.num_second = 5;
             d.data_num_interval = 3600; d.temp_low_alarm = -500; d.num_year = 2026; // set again after the fields beside them
             Assert.Equal("80 3E 00 00 10 0E 00 00 14 01 01 0C FE A0 0F D0 07 70 17 01 EA 07 0C 0A 0E 1E 05 00 ",
-                AppString.showHex(AppString.StructureToByteArray2(d)));
+                AppString.showHex(AppString.StructureToByteArray(d)));
         }
     }
 }

@@ -22,7 +22,7 @@ namespace DT_171H.Protocal
         /// <summary>
         /// 结构体转字节数组
         /// </summary>
-        public static byte[] StructureToByteArray2(object obj)
+        public static byte[] StructureToByteArray(object obj)
         {
             int size = Marshal.SizeOf(obj);
             byte[] bytes = new byte[size];

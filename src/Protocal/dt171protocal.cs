@@ -35,7 +35,7 @@ namespace DT_171H.Protocal
         /// <summary>
         /// 低字节、高字节组成有符号数
         /// </summary>
-        public static float getLowHightBitData(byte low, byte high)
+        public static float getLowHighBitData(byte low, byte high)
         {
             return (short)(low | (high << 8));
         }
@@ -45,7 +45,7 @@ namespace DT_171H.Protocal
         /// </summary>
         public static float getRealDataTemp(byte low, byte high)
         {
-            return getLowHightBitData(low, high) / 100.0f;
+            return getLowHighBitData(low, high) / 100.0f;
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace DT_171H.Protocal
         /// <summary>
         /// 读第 n 包数据的命令
         /// </summary>
-        public static byte[] aaaa(int n)
+        public static byte[] getReadPkgCommand(int n)
         {
             return new byte[] { 3, 0x02, (byte)(n & 0xFF), (byte)(n >> 8) };
         }
