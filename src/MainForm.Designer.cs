@@ -449,7 +449,7 @@ namespace DT_171H
             try
             {
                 IntPtr pp = handle.MyHandle;
-                NativeMethods.HidD_FreePreparsedData(ref pp).ToString();
+                NativeMethods.HidD_FreePreparsedData(ref pp);
                 NativeMethods.CloseHandle(handle.MyHandle);
                 handle = null;
             }
@@ -484,10 +484,9 @@ namespace DT_171H
                 {
                     toolStripLabel_status.Text = "Not Connected";
                 }
-                MethodInvoker method1 = null;
                 if (this.toolStrip_top.InvokeRequired)
                 {
-                    this.toolStrip_top.Invoke(method1 = delegate
+                    this.toolStrip_top.Invoke((MethodInvoker)delegate
                     {
                         toolStripLabel_status.ForeColor = color1;
                         this.toolStrip_top.Refresh();
@@ -499,10 +498,9 @@ namespace DT_171H
                     this.toolStrip_top.Refresh();
                 }
                 Thread.Sleep(300);
-                MethodInvoker method2 = null;
                 if (this.toolStrip_top.InvokeRequired)
                 {
-                    this.toolStrip_top.Invoke(method2 = delegate
+                    this.toolStrip_top.Invoke((MethodInvoker)delegate
                     {
                         toolStripLabel_status.ForeColor = color2;
                         this.toolStrip_top.Refresh();
@@ -540,7 +538,7 @@ namespace DT_171H
                 }
                 realForm.isFileSave = false;
                 byte[] testbyte = new byte[] {
-                    (byte)1,
+                    1,
                     6
                 };
                 HIDDeviceManager.send(hiddev.MyHandle, testbyte);
@@ -555,10 +553,9 @@ namespace DT_171H
                         return;
                     }
                 }
-                MethodInvoker method = null;
                 if (realForm.InvokeRequired)
                 {
-                    realForm.BeginInvoke(method = delegate
+                    realForm.BeginInvoke((MethodInvoker)delegate
                             {
                                 realForm.getbyteHex = rbyte;
                             });
@@ -627,9 +624,8 @@ namespace DT_171H
         {
             dataAnalysis((byte[])rbyte);
         }
-        void dataAnalysis(byte[] objrbyte)
+        void dataAnalysis(byte[] rbyte)
         {
-            byte[] rbyte = (byte[])objrbyte;
             byte[] trbyte = new byte[64];
             Array.Copy(rbyte, 4, trbyte, 0, 60);
             int dataLength = Math.Min(rbyte[1] - 1 - 3, 60);
@@ -653,12 +649,11 @@ namespace DT_171H
         }
         void showUIProcess(object robjbyte)
         {
-            MethodInvoker method = null;
             try
             {
                 if (this.down_process.InvokeRequired)
                 {
-                    down_process.BeginInvoke(method = delegate
+                    down_process.BeginInvoke((MethodInvoker)delegate
                     {
                         down_process.processValue = num++;
                     });
@@ -680,11 +675,10 @@ namespace DT_171H
         }
         void closedown_process()
         {
-            MethodInvoker method = null;
             if (down_process.IsHandleCreated)
                 if (down_process.InvokeRequired)
                 {
-                    down_process.BeginInvoke(method = delegate
+                    down_process.BeginInvoke((MethodInvoker)delegate
                     {
                         down_process.Close();
                     });
@@ -697,7 +691,6 @@ namespace DT_171H
         }
         void sendDataTowindow(object temphum)
         {
-            MethodInvoker method = null;
             float[] ttemphum = (float[])temphum;
             float hum = ttemphum[1];
             float sendData = ttemphum[0] / 100.0f;
@@ -706,14 +699,10 @@ namespace DT_171H
             {
                 sendData = (sendData * 1.8f) + 32.0f;
             }
-            else
-            {
-                sendData = sendData;
-            }
             if (realForm.dataGridView2.InvokeRequired)
             {
 
-                realForm.dataGridView2.Invoke(method = delegate
+                realForm.dataGridView2.Invoke((MethodInvoker)delegate
                 {
                     realForm.downData = new string[] {
                         (++number)+"",sendData.ToString("f1")+"", 
@@ -749,7 +738,7 @@ namespace DT_171H
                 return;
             }
             byte[] testbyte = new byte[] {
-                    (byte)1,
+                    1,
                     0x30
                 };
             HIDDeviceManager.send(hiddev.MyHandle, testbyte);
@@ -864,8 +853,7 @@ namespace DT_171H
                     byte[] rrbyte = new byte[64];
                     HIDDeviceManager.Read(hiddev.MyHandle, ref rrbyte);
 
-                    int number = 0;
-                    number = dt171protocal.getPkgSum(rrbyte);
+                    int number = dt171protocal.getPkgSum(rrbyte);
 
                     if (number < 1)
                     {
@@ -1027,7 +1015,7 @@ namespace DT_171H
         void toolStripButton_showInfo_Click(object sender, EventArgs e)
         {
             byte[] testbyte = new byte[] {
-            (byte)1,
+            1,
             1
 		};
             HIDDeviceManager.send(devlist[0].MyHandle, testbyte);
@@ -1580,7 +1568,7 @@ namespace DT_171H
             }
             else if (bluetoothDeviceStatus == BLUETOOTH_CONNECT_STATUS.PROCESS_GAP_GetParam3)
             {
-                if ((AppString.showHex(b)).ToLower()
+                if (AppString.showHex(b).ToLower()
                     == AppString.showHex(bluetoothCommands.re_5hex_byte).ToLower())
                 {
                     bluetoothRevStatus = BLUETOOTH_REV_STATUS.REV_GetParam3;
@@ -1597,11 +1585,11 @@ namespace DT_171H
             else if (bluetoothDeviceStatus == BLUETOOTH_CONNECT_STATUS.PROCESS_GAP_DeviceDiscoveryRequest)
             {
                 if (b.Length > 6)
-                    if (b[0] == (byte)0x04
-                        && b[1] == (byte)0xff
-                        && b[3] == (byte)0x01
-                        && b[4] == (byte)0x06
-                        && b[5] == (byte)0x00)
+                    if (b[0] == 0x04
+                        && b[1] == 0xff
+                        && b[3] == 0x01
+                        && b[4] == 0x06
+                        && b[5] == 0x00)
                     {
                         if (b[6] > 0)
                         {
@@ -1733,7 +1721,6 @@ namespace DT_171H
                     {
                         if (b.Length == 20)
                         {
-                            MethodInvoker method = null;
                                 byte[] temp = new byte[11];
                                 byte[] rbyte = new byte[9];
                                 Array.Copy(b, temp, 11);
@@ -1742,7 +1729,7 @@ namespace DT_171H
                                 {
                                     if (realForm.InvokeRequired)
                                     {
-                                        realForm.BeginInvoke(method = delegate
+                                        realForm.BeginInvoke((MethodInvoker)delegate
                                         {
                                             realForm.getHexString = AppString.showHex(rbyte) + "             " + NativeMethods.GetLastError();
                                             realForm.getbyteHex = rbyte;
@@ -1758,13 +1745,13 @@ namespace DT_171H
                         }
                         else if (b.Length > 11)
                         {
-                            if (b[0] == (byte)0x04
-                                && b[1] == (byte)0xff
-                                && b[3] == (byte)0x1b
+                            if (b[0] == 0x04
+                                && b[1] == 0xff
+                                && b[3] == 0x1b
 
-                            && b[4] == (byte)0x05
-                            && b[9] == (byte)0x15
-                            && b[10] == (byte)0x00
+                            && b[4] == 0x05
+                            && b[9] == 0x15
+                            && b[10] == 0x00
                             )
                             {
                                 List<byte> blist = new List<byte>();
@@ -1773,11 +1760,10 @@ namespace DT_171H
                                 reListBluetoothBytes.AddRange(blist);
                                 if (reListBluetoothBytes.Count == 9)
                                 {
-                                    MethodInvoker method = null;
                                     if (realForm.InvokeRequired)
                                     {
                                         byte[] resb = reListBluetoothBytes.ToArray();
-                                        realForm.BeginInvoke(method = delegate
+                                        realForm.BeginInvoke((MethodInvoker)delegate
                                         {
                                             realForm.getHexString = AppString.showHex(resb) + "             " + NativeMethods.GetLastError();
                                             realForm.getbyteHex = resb;
@@ -1804,12 +1790,12 @@ namespace DT_171H
                     {
                         if (b.Length > 11)
                         {
-                            if (b[0] == (byte)0x04
-                                && b[1] == (byte)0xff
-                                && b[3] == (byte)0x1b
-                                && b[4] == (byte)0x05
-                                && b[9] == (byte)0x15
-                                && b[10] == (byte)0x00
+                            if (b[0] == 0x04
+                                && b[1] == 0xff
+                                && b[3] == 0x1b
+                                && b[4] == 0x05
+                                && b[9] == 0x15
+                                && b[10] == 0x00
                                 )
                             {
                                 List<byte> blist = new List<byte>();
@@ -1819,8 +1805,7 @@ namespace DT_171H
                                 if (reListBluetoothBytes.Count == 33)
                                 {
                                     byte[] ss = reListBluetoothBytes.ToArray();
-                                    int number = 0;
-                                    number = dt171protocal.getPkgSum(ss);
+                                    int number = dt171protocal.getPkgSum(ss);
 
                                     if (number < 1)
                                     {
@@ -1840,10 +1825,9 @@ namespace DT_171H
                                     interval = dt171protocal.getSamplesInterval(ss);
                                     start_time = dt171protocal.getSamplesDateTime(ss);
                                     reListBluetoothBytes.Clear();
-                                    MethodInvoker method = null;
                                     if (down_process.progressBar1.InvokeRequired)
                                     {
-                                        down_process.progressBar1.Invoke(method = delegate
+                                        down_process.progressBar1.Invoke((MethodInvoker)delegate
                                         {
                                             down_process.progressBar1.Maximum = number / 15 + 1;
                                         });
@@ -1885,12 +1869,12 @@ namespace DT_171H
         void SpBluetoothData(object bo)
         {
             byte[] b = (byte[])bo;
-              if (b[0] == (byte)0x04
-                                && b[1] == (byte)0xff
-                                && b[3] == (byte)0x1b
-                                && b[4] == (byte)0x05
-                                && b[9] == (byte)0x15
-                                && b[10] == (byte)0x00
+              if (b[0] == 0x04
+                                && b[1] == 0xff
+                                && b[3] == 0x1b
+                                && b[4] == 0x05
+                                && b[9] == 0x15
+                                && b[10] == 0x00
                 )
               {
                   byte[] tempb = new byte[b.Length];
@@ -1923,7 +1907,7 @@ namespace DT_171H
                   }
                   reListBluetoothBytes.AddRange(tempAllList);
                   if (reListBluetoothBytes.Count > 2
-                      && reListBluetoothBytes[0] == (byte)0x3f
+                      && reListBluetoothBytes[0] == 0x3f
                       && reListBluetoothBytes.Count >= (reListBluetoothBytes[1] + 2))
                       while (true)
                       {
@@ -1932,11 +1916,11 @@ namespace DT_171H
                           byte[] resb = new byte[64];
                           int count2 = reListBluetoothBytes.Count;
                           if (isLastPacket && reListBluetoothBytes.Count >= 5
-                              && reListBluetoothBytes[0] == (byte)0x3f
-                              && reListBluetoothBytes[1] == (byte)0x03
-                              && reListBluetoothBytes[2] == (byte)0x00
-                              && reListBluetoothBytes[3] == (byte)0x00
-                              && reListBluetoothBytes[4] == (byte)0x05)
+                              && reListBluetoothBytes[0] == 0x3f
+                              && reListBluetoothBytes[1] == 0x03
+                              && reListBluetoothBytes[2] == 0x00
+                              && reListBluetoothBytes[3] == 0x00
+                              && reListBluetoothBytes[4] == 0x05)
                           {
                               byte[] mybt = reListBluetoothBytes.ToArray();
                               byte[] rrbyte = new byte[64];
@@ -1952,11 +1936,11 @@ namespace DT_171H
                           }
                           else
                           {
-                              if (!isLastPacket && count2 > 2 && reListBluetoothBytes[1] != (byte)0x3e)
+                              if (!isLastPacket && count2 > 2 && reListBluetoothBytes[1] != 0x3e)
                               {
                                   if (count2 >= reListBluetoothBytes[1] + 2)
                                   {
-                                      Array.Copy(ss, resb, (reListBluetoothBytes[1]) + 2);
+                                      Array.Copy(ss, resb, reListBluetoothBytes[1] + 2);
                                       reListBluetoothBytes.RemoveRange(0, reListBluetoothBytes[1] + 2);
                                       isLastPacket = true;
                                   }
@@ -1981,7 +1965,7 @@ namespace DT_171H
 
                               if (reListBluetoothBytes.Count >= 64 ||
                                   (reListBluetoothBytes.Count > 1
-                                   && reListBluetoothBytes[1] != (byte)0x3e))
+                                   && reListBluetoothBytes[1] != 0x3e))
                                   continue;
                               else
                                   break;
@@ -2039,7 +2023,7 @@ namespace DT_171H
 						
                     //判断当前状态
                     byte[] testbyte = new byte[] {
-					(byte)1,
+					1,
 					0x30
 				};
                     HIDDeviceManager.send(hiddev.MyHandle, testbyte);

@@ -160,7 +160,6 @@ namespace DT_171H
         private void OpenData(object value)
         {
             List<string[]> mylist = value as List<string[]>;
-            MethodInvoker action = null;
             for (int i = 0; i < mylist.Count; i++)
             {
                 if (isStopOpen)
@@ -171,7 +170,7 @@ namespace DT_171H
                 }
                 if (dataGridView2.InvokeRequired)
                 {
-                    dataGridView2.Invoke(action = () =>
+                    dataGridView2.Invoke((MethodInvoker)delegate
                     {
                         showDataThread(mylist[i]);
                     }
@@ -187,14 +186,13 @@ namespace DT_171H
 
         private void showUIProcess_open(object inum)
         {
-            MethodInvoker action = null;
             int iNum = (int)inum;
 
             try
             {
                 if (downprocess.InvokeRequired)
                 {
-                    downprocess.Invoke(action = () =>
+                    downprocess.Invoke((MethodInvoker)delegate
                     {
                         downprocess.processValue = iNum;
 
@@ -339,7 +337,7 @@ namespace DT_171H
                     //保存成功 传值
                     //是否保存参数
                     isFileSave = true;
-                    MessageBox.Show("Data has been exported to：" + saveFileDialog.FileName.ToString(), "Exporting Completed",
+                    MessageBox.Show("Data has been exported to：" + saveFileDialog.FileName, "Exporting Completed",
                    MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 catch (Exception err)
@@ -572,7 +570,7 @@ namespace DT_171H
             }
             else
                 UpdateGraph2(userControl_Chart2,
-                          value[1].ToString(), value[2].ToString(), value[3].ToString());
+                          value[1], value[2], value[3]);
 
  
         }

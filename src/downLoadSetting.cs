@@ -128,7 +128,7 @@ namespace DT_171H
         {
             foreach (Control c in groupBox_other.Controls)
             {
-                if (c.GetType() == new RadioButton().GetType())
+                if (c.GetType() == typeof(RadioButton))
                 {
                     RadioButton t = c as RadioButton;
                     int t2 = (int.Parse(t.Text.Split('s')[0]) / 5) - 1;
@@ -232,7 +232,7 @@ namespace DT_171H
             Properties.Settings.Default.hum_low_alarm = this.numericUpDown_hum_low.Value;
             foreach (Control c in groupBox_other.Controls)
             {
-                if (c.GetType() == new RadioButton().GetType())
+                if (c.GetType() == typeof(RadioButton))
                 {
                     RadioButton t = c as RadioButton;
                     int t2 =  (int.Parse(t.Text.Split('s')[0]) / 5) - 1;
@@ -264,8 +264,8 @@ namespace DT_171H
             data171.data_num_current = 0;
             data171.data_num_interval = (uint)getTimeToSec(comboBox_sampleRate.SelectedItem.ToString());
             data171.led_num_interval = (byte)getLedinterval();
-            data171.start_model = (byte)(this.radioButton_instant.Checked == true ? 0 : 1);
-            data171.alarm_enable = (byte)(this.checkBox_enable_low_high.Checked == true ? 1 : 0);
+            data171.start_model = (byte)(this.radioButton_instant.Checked ? 0 : 1);
+            data171.alarm_enable = (byte)(this.checkBox_enable_low_high.Checked ? 1 : 0);
             if (comboBox_tempUnit.SelectedIndex == 0)
             {
                 float t0 = (float)( (float)numericUpDown_temp_low.Value - 32);
@@ -346,7 +346,7 @@ namespace DT_171H
                 }
                 else
                     MessageBox.Show(toDis);
-                String name =this.tab3TextName.Text.ToString();
+                String name =this.tab3TextName.Text;
                 Encoding encoding = Encoding.GetEncoding(1252);
                 byte[] nameBytes = encoding.GetBytes(name);
                 byte[] datawriteName = new byte[64];
@@ -372,7 +372,7 @@ namespace DT_171H
             int ret = 60;
             foreach (Control c in groupBox_other.Controls)
             {
-                if (c.GetType() == new RadioButton().GetType())
+                if (c.GetType() == typeof(RadioButton))
                 {
                     RadioButton t = c as RadioButton;
                     if (t.Checked)
