@@ -651,7 +651,7 @@ namespace DT_171H
         {
             try
             {
-                if (this.down_process.InvokeRequired)
+                if (this.down_process.IsHandleCreated && this.down_process.InvokeRequired)
                 {
                     down_process.BeginInvoke((MethodInvoker)delegate
                     {

@@ -131,8 +131,9 @@ namespace DT_171H.Tests
         }
 
         /// <summary>Download over Bluetooth, the test playing the logger with <paramref name="records"/> samples;
-        /// <paramref name="realTimeAcks"/>: the acknowledgements of a real-time request come once the download has begun.</summary>
-        void Download(int records, bool realTimeAcks = false)
+        /// <paramref name="realTimeAcks"/>: the acknowledgements of a real-time request come once the download has begun;
+        /// <paramref name="cancelAt"/>: Cancel is clicked before the notification at that byte of the data, and the logger goes on sending.</summary>
+        void Download(int records, bool realTimeAcks = false, int cancelAt = -1)
         {
             Ui.OnDialog<downProcessForm>(d =>
             {
@@ -155,7 +156,11 @@ namespace DT_171H.Tests
                 }
                 byte[] frame = data.Concat(new byte[] { 0x3F, 3, 0, 0, 5 }).ToArray();
                 int last = (frame.Length - 1) / 20 * 20;
-                Notify(frame.Take(last).ToArray());
+                for (int i = 0; i < last; i += 20)
+                {
+                    if (i == cancelAt) Ui.Click(d, "button_cancel");
+                    Reply(Notification(frame.Skip(i).Take(20)));
+                }
                 // the last notification arrives once the dialog's own loop runs again, as it would from the logger
                 byte[] end = Notification(frame.Skip(last));
                 dongle.Write(end, 0, end.Length);
@@ -232,6 +237,11 @@ namespace DT_171H.Tests
             Assert.Equal("Temp(°C)", Ui.Table(f, 1).Columns["Column3"].HeaderText);
             Assert.Equal("ssd", Ui.Real(f).dataList_download[0][0]);
             Assert.Equal(Enumerable.Repeat("Download  will stop  recording the data in device,continue?", 2), Ui.Messages);
+
+            Ui.Messages.Clear();
+            Download(40, false, 80); // Cancel once the first packet is in: the packets after it still end in the table, with no message
+            Assert.Equal(40, Ui.Table(f, 1).Rows.Count);
+            Assert.Equal(new[] { "Download  will stop  recording the data in device,continue?" }, Ui.Messages);
         }
 
         [Fact]
